@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+
+namespace BLL
+{
+    /// <summary>
+    /// 即时库存查询类
+    /// </summary>
+    public class Cls_S_KF_ICInventoryList
+    {
+        private string mvarReportTitle;//报表名称
+        private string mvarItemKey;//帐套Key
+        /// <summary>
+        /// 报表名称
+        /// </summary>
+        public string MvarReportTitle
+        {
+            set { mvarReportTitle = value; }
+            get
+            {
+                return mvarReportTitle;
+            }
+
+        }
+        /// <summary>
+        /// 帐套Key
+        /// </summary>
+        public string MvarItemKey
+        {
+            set
+            {
+                mvarItemKey = value;
+            }
+            get
+            {
+                return mvarItemKey;
+            }
+
+        }
+
+        //视图名称(为了便于在程序中拼写SQL语句，需要定义以下常量)
+        private const string ViewName = @"h_v_KF_ICInventoryList";
+
+        /// <summary>
+        /// 获取K3即时库存
+        /// </summary>
+        private KF_ICInventoryList oFrm = new KF_ICInventoryList();
+
+        /// <summary>
+        /// 所选择的单据
+        /// </summary>
+        public List<DBUtility.BillSelect> oBillSelectColl = new List<DBUtility.BillSelect>();
+
+        /// <summary>
+        /// 焦点列
+        /// </summary>
+        public string sKeyCol = "";
+
+        /// <summary>
+        /// The title and the "JSKC" key are copied into every BillSelect this class returns as
+        /// BillTitle and BillType.
+        /// </summary>
+        public Cls_S_KF_ICInventoryList()
+        {
+            mvarReportTitle = "即时库存"; //报表名
+            mvarItemKey=@"JSKC";
+        }
+
+        /// <summary>
+        /// 刷新单据列表
+        /// </summary>
+        /// <returns></returns>
+        public bool Refresh()
+        {
+            string sReturn = "";
+            try
+            {
+                // sKeyCol is passed to the dialog before it opens, so it has to be set before
+                // Refresh is called.
+                oFrm.sPrimaryCol = sKeyCol;
+                oFrm.ShowDialog();
+                // The selection list is cleared on every call, so results from an earlier Refresh
+                // never carry over.
+                oBillSelectColl.Clear();
+                // Columns are looked up by header name after the dialog closes. If the grid does
+                // not have one of these columns, indexing a cell throws and the method still
+                // returns true.
+                int lnghmaterid = oFrm.Fun_GetCol("hmaterid");//物料ID列序
+                int lnghwhid = oFrm.Fun_GetCol("hwhid");//仓库ID列序
+                int lnghspid = oFrm.Fun_GetCol("hspid");//仓位ID列序
+                int lngBatchNo = oFrm.Fun_GetCol("批次");//批次列序
+                if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
+                {
+                    for (int i = 0; i < oFrm.grdMain.SelectedRows.Count; i++)
+                    {
+                        DBUtility.BillSelect myBillScheme = new DBUtility.BillSelect();
+                        // BillMainID holds the material ID and BillSubID the warehouse ID, not
+                        // bill keys as the trailing comments say.
+                        myBillScheme.BillMainID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghmaterid].Value);//单据主键Key
+                        myBillScheme.BillSubID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghwhid].Value);//单据表体Key
+                        myBillScheme.SPID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghspid].Value);//SPID
+                        myBillScheme.BatchNo = Pub_Class.ClsPub.isStrNull(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lngBatchNo].Value);//批次
+                        myBillScheme.BillTitle = mvarReportTitle;
+                        myBillScheme.BillType = mvarItemKey;
+                        oBillSelectColl.Add(myBillScheme);
+                    }
+                }
+                // A cancelled dialog, or OK with no rows selected, both give false.
+                if (oBillSelectColl.Count <= 0)
+                {
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                // Any exception is swallowed and the method returns true with an empty or partial
+                // list, so callers should also check oBillSelectColl.Count.
+                sReturn = ex.Message;
+            }
+            return true;
+        }
+
+
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Collections.Generic;
+
+namespace BLL
+{
+    /// <summary>
+    /// 金蝶K3即时库存查询
+    /// </summary>
+    public class Cls_S_KF_ICInventoryList_K3
+    {
+        private string mvarReportTitle;//报表名称
+        private string mvarItemKey;//帐套Key
+        /// <summary>
+        /// 报表名称
+        /// </summary>
+        public string MvarReportTitle
+        {
+            set { mvarReportTitle = value; }
+            get
+            {
+                return mvarReportTitle;
+            }
+
+        }
+        /// <summary>
+        /// 帐套Key
+        /// </summary>
+        public string MvarItemKey
+        {
+            set
+            {
+                mvarItemKey = value;
+            }
+            get
+            {
+                return mvarItemKey;
+            }
+
+        }
+        //视图名称(为了便于在程序中拼写SQL语句，需要定义以下常量)
+        const string ViewName = @"h_v_KF_ICInventoryList_K3";
+
+        /// <summary>
+        /// 获取K3即时库存
+        /// </summary>
+        KF_ICInventoryList_K3 oFrm = new KF_ICInventoryList_K3();
+        /// <summary>
+        /// 所选择的单据
+        /// </summary>
+        public List<DBUtility.BillSelect> oBillSelectColl = new List<DBUtility.BillSelect>();
+
+        /// <summary>
+        /// Title and key match the other inventory pick classes, so callers cannot tell from
+        /// BillType which source the rows came from.
+        /// </summary>
+        public Cls_S_KF_ICInventoryList_K3()
+        {
+            mvarReportTitle = "即时库存"; //报表名
+            mvarItemKey = @"JSKC";
+        }
+
+        /// <summary>
+        /// 刷新单据列表
+        /// </summary>
+        /// <param name="sWhere">过滤语句</param>
+        /// <returns></returns>
+        public bool Refresh(string sWhere)
+        {
+            string sReturn = "";
+            try
+            {
+                // sWhere is passed as written to the K3 dialog as its filter.
+                oFrm.sDlgWhere = sWhere;
+                oFrm.ShowDialog();
+                oBillSelectColl.Clear();
+                // The K3 grid must expose these column headers; a missing one makes the indexing
+                // below throw.
+                int lnghmaterid = oFrm.Fun_GetCol("hmaterid");//物料ID列序
+                int lnghwhid = oFrm.Fun_GetCol("hwhid");//仓库ID列序
+                int lnghspid = oFrm.Fun_GetCol("hspid");//仓位ID列序
+                int lngBatchNo = oFrm.Fun_GetCol("批次");//批次列序
+
+                if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
+                {
+                    for (int i = 0; i < oFrm.grdMain.SelectedRows.Count; i++)
+                    {
+                        DBUtility.BillSelect myBillScheme = new DBUtility.BillSelect();
+                        // BillMainID holds the material ID and BillSubID the warehouse ID.
+                        myBillScheme.BillMainID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghmaterid].Value);//单据主键Key
+                        myBillScheme.BillSubID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghwhid].Value);//单据表体Key
+                        myBillScheme.SPID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghspid].Value);//SPID
+                        myBillScheme.BatchNo = Pub_Class.ClsPub.isStrNull(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lngBatchNo].Value);//批次
+                        myBillScheme.BillTitle = mvarReportTitle;
+                        myBillScheme.BillType = mvarItemKey;
+
+                        oBillSelectColl.Add(myBillScheme);
+                    }
+                }
+                // A cancelled dialog, or OK with no rows selected, both give false.
+                if (oBillSelectColl.Count <= 0)
+                {
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                // On an exception the method still returns true.
+                sReturn = ex.Message;
+            }
+            return true;
+        }
+
+        /// <summary>
+        /// 刷新单据列表
+        /// </summary>
+        /// <returns></returns>
+        public bool Refresh()
+        {
+            string sReturn = "";
+            try
+            {
+                // The filter from an earlier Refresh(sWhere) call stays on the shared dialog
+                // instance.
+                oFrm.ShowDialog();
+                oBillSelectColl.Clear();
+                int lnghmaterid = oFrm.Fun_GetCol("hmaterid");//物料ID列序
+                int lnghwhid = oFrm.Fun_GetCol("hwhid");//仓库ID列序
+                int lnghspid = oFrm.Fun_GetCol("hspid");//仓位ID列序
+                int lngBatchNo = oFrm.Fun_GetCol("批次");//批次列序
+
+                if (oFrm.OKTag == Pub_Class.ClsPub.Enum_OKTag.OK)
+                {
+                    for (int i = 0; i < oFrm.grdMain.SelectedRows.Count; i++)
+                    {
+                        DBUtility.BillSelect myBillScheme = new DBUtility.BillSelect();
+                        // BillMainID holds the material ID and BillSubID the warehouse ID.
+                        myBillScheme.BillMainID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghmaterid].Value);//单据主键Key
+                        myBillScheme.BillSubID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghwhid].Value);//单据表体Key
+                        myBillScheme.SPID = Pub_Class.ClsPub.isLong(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lnghspid].Value);//SPID
+                        myBillScheme.BatchNo = Pub_Class.ClsPub.isStrNull(oFrm.grdMain.Rows[oFrm.grdMain.SelectedRows[i].Index].Cells[lngBatchNo].Value);//批次
+                        myBillScheme.BillTitle = mvarReportTitle;
+                        myBillScheme.BillType = mvarItemKey;
+
+                        oBillSelectColl.Add(myBillScheme);
+                    }
+                }
+                if (oBillSelectColl.Count <= 0)
+                {
+                    return false;
+                }
+                else
+                {
+                    return true;
+                }
+            }
+            catch (Exception ex)
+            {
+                // On an exception the method still returns true.
+                sReturn = ex.Message;
+            }
+            return true;
+        }
+
+    }
+}
