@@ -1,0 +1,11 @@
+-- File database named by ClsXt_FileCtrl (HX_TELDERIXFile..Gy_SOPFile).
+USE HX_TELDERIXFile;
+
+CREATE TABLE Gy_SOPFile (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HFileID BIGINT,
+  HFileName VARCHAR(255),
+  HFileSize INT,
+  HFile LONGBLOB,
+  HUpTime DATETIME
+);

@@ -1,0 +1,11 @@
+using System;
+namespace BLL
+{
+    static class Program
+    {
+        [STAThread]
+        static void Main(string[] args)
+        {
+        }
+    }
+}

@@ -1,0 +1,169 @@
+using System;
+using System.Data;
+using System.Globalization;
+using System.IO;
+using System.Security.Cryptography;
+using System.Text;
+using System.Windows.Forms;
+using SQLHelper;
+
+namespace Pub_Class
+{
+    /// <summary>
+    /// 公共变量与公共函数
+    /// </summary>
+    public static class ClsPub
+    {
+        public enum Enum_BillStatus { Init, Add, Edit }
+
+        public enum Enum_InputMode { Enum_Browse }
+
+        public enum Enum_OKTag { OK, Yes, OpenFao }
+
+        /// <summary>最后一次执行的返回信息</summary>
+        public static string sExeReturnInfo = "";
+        /// <summary>程序目录，不带结尾的分隔符</summary>
+        public static string AppPath = "";
+        public static string CurUserName = "";
+        public static int CurYear;
+        public static int CurPeriod;
+        public static string sCLOUDUrl = "";
+        public static string sCLOUDAcc = "";
+        public static string sCLOUDUseName = "";
+        public static string sCLOUDPsd = "";
+
+        /// <summary>
+        /// HXErp.ini in AppPath, or in the program's folder while AppPath is unset.
+        /// </summary>
+        internal static string IniPath
+        {
+            get { return (isStrNull(AppPath) == "" ? AppDomain.CurrentDomain.BaseDirectory : AppPath) + @"\HXErp.ini"; }
+        }
+
+        #region 类型转换
+
+        public static string isStrNull(object v)
+        {
+            return v == null || v == DBNull.Value ? "" : v.ToString();
+        }
+
+        public static long isLong(object v)
+        {
+            double d = isDoule(v);
+            return d > long.MaxValue || d < long.MinValue ? 0 : (long)d;
+        }
+
+        public static int isInt(object v)
+        {
+            double d = isDoule(v);
+            return d > int.MaxValue || d < int.MinValue ? 0 : (int)d;
+        }
+
+        public static double isDoule(object v)
+        {
+            if (v is IConvertible && !(v is string) && !(v is DateTime) && v != DBNull.Value)
+            {
+                return Convert.ToDouble(v);
+            }
+            double d;
+            return double.TryParse(isStrNull(v).Trim(), NumberStyles.Any, CultureInfo.CurrentCulture, out d) ? d : 0;
+        }
+
+        public static double isDoule(object v, int iDigits)
+        {
+            return Math.Round(isDoule(v), iDigits);
+        }
+
+        /// <summary>
+        /// 空值或非日期返回 1900-01-01
+        /// </summary>
+        public static DateTime isDate(object v)
+        {
+            if (v is DateTime)
+            {
+                return (DateTime)v;
+            }
+            DateTime d;
+            return DateTime.TryParse(isStrNull(v), out d) ? d : new DateTime(1900, 1, 1);
+        }
+
+        public static bool isBool(object v)
+        {
+            if (v is bool)
+            {
+                return (bool)v;
+            }
+            string s = isStrNull(v).Trim();
+            return s.Equals("true", StringComparison.OrdinalIgnoreCase) || s.Equals("Y", StringComparison.OrdinalIgnoreCase) || isDoule(s) != 0;
+        }
+
+        public static string BoolToString(bool b)
+        {
+            return b ? "1" : "0";
+        }
+
+        #endregion
+
+        #region 数据库服务
+
+        /// <summary>
+        /// Runs sSql on the main database with oValues bound to @p0, @p1, …; null on failure.
+        /// </summary>
+        private static DataSet RunSql(string sSql, ref string sMsg, params object[] oValues)
+        {
+            return new ClsCN().RunParamReturn(sSql, "Table", ref sMsg, oValues);
+        }
+
+        /// <summary>
+        /// 服务器当前日期时间（yyyy-MM-dd HH:mm:ss）；每个调用都传 -1
+        /// </summary>
+        public static string GetServerDate(long n)
+        {
+            DataSet ds = new ClsCN().RunProcReturn("select now()", "now");
+            return ds == null ? "" : Convert.ToDateTime(ds.Tables[0].Rows[0][0]).ToString("yyyy-MM-dd HH:mm:ss");
+        }
+
+        /// <summary>
+        /// 取单据内码：该键的下一个内码，失败返回 0
+        /// </summary>
+        public static long CreateBillID(string sItemKey, ref string sMsg)
+        {
+            DataSet ds = RunSql("exec h_p_Xt_GetNewBillID @p0", ref sMsg, sItemKey);
+            return ds == null ? 0 : isLong(ds.Tables[0].Rows[0][0]);
+        }
+
+        public static long CreateBillID_Prod(string sTranType, ref string sMsg)
+        {
+            return CreateBillID(sTranType, ref sMsg);
+        }
+
+        /// <summary>
+        /// 取单据编号：该单据类型的下一个单号，失败返回空
+        /// </summary>
+        public static string CreateBillCode(string sBillType, ref string sMsg, bool b)
+        {
+            DataSet ds = RunSql("exec h_p_Xt_GetNewBillCode @p0", ref sMsg, sBillType);
+            return ds == null ? "" : isStrNull(ds.Tables[0].Rows[0][0]);
+        }
+
+        public static string CreateBillCode_Prod(string sTranType, ref string sMsg, bool b)
+        {
+            return CreateBillCode(sTranType, ref sMsg, b);
+        }
+
+        /// <summary>
+        /// 当前会计期间：第一个未结账的期间
+        /// </summary>
+        public static void Sub_GetCurPeriod(ref int iYear, ref int iPeriod)
+        {
+            DataSet ds = new ClsCN().RunProcReturn("select top 1 HYear,HPeriod from Xt_AccountPeriod where HEndFlag=0 order by HYear,HPeriod", "Xt_AccountPeriod");
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
+            {
+                iYear = isInt(ds.Tables[0].Rows[0]["HYear"]);
+                iPeriod = isInt(ds.Tables[0].Rows[0]["HPeriod"]);
+            }
+        }
+
+        #endregion
+    }
+}
