@@ -165,5 +165,63 @@ namespace Pub_Class
         }
 
         #endregion
+    
+        #region 列表格式
+
+        private static string GridViewFile(string sFormName, string sAppPath)
+        {
+            return sAppPath + @"\GridView\" + sFormName + ".txt";
+        }
+
+        /// <summary>
+        /// 保存列宽、顺序和显示：每列一行 列名,宽度,顺序,显示
+        /// </summary>
+        public static void SaveGridView(DataGridView grd, string sFormName, string sAppPath)
+        {
+            Directory.CreateDirectory(sAppPath + @"\GridView");
+            StringBuilder sb = new StringBuilder();
+            foreach (DataGridViewColumn oCol in grd.Columns)
+            {
+                sb.AppendLine(oCol.Name + "," + oCol.Width + "," + oCol.DisplayIndex + "," + oCol.Visible);
+            }
+            File.WriteAllText(GridViewFile(sFormName, sAppPath), sb.ToString(), Encoding.UTF8);
+        }
+
+        /// <summary>
+        /// 恢复保存的列格式；没有保存的格式或列不存在时不变
+        /// </summary>
+        public static void GetGridView(DataGridView grd, string sFormName, string sAppPath)
+        {
+            string sFile = GridViewFile(sFormName, sAppPath);
+            if (!File.Exists(sFile))
+            {
+                return;
+            }
+            foreach (string sLine in File.ReadAllLines(sFile, Encoding.UTF8))
+            {
+                string[] s = sLine.Split(',');
+                if (s.Length == 4 && grd.Columns.Contains(s[0]))
+                {
+                    DataGridViewColumn oCol = grd.Columns[s[0]];
+                    oCol.Width = isInt(s[1]);
+                    oCol.DisplayIndex = Math.Min(isInt(s[2]), grd.Columns.Count - 1);
+                    oCol.Visible = isBool(s[3]);
+                }
+            }
+        }
+
+        /// <summary>
+        /// 默认列格式：列宽 100，按原顺序
+        /// </summary>
+        public static void DefaultGridView(DataGridView grd)
+        {
+            foreach (DataGridViewColumn oCol in grd.Columns)
+            {
+                oCol.Width = 100;
+                oCol.DisplayIndex = oCol.Index;
+            }
+        }
+
+        #endregion
     }
 }
