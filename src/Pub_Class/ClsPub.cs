@@ -164,6 +164,66 @@ namespace Pub_Class
             }
         }
 
+        /// <summary>
+        /// 权限判断：用户本人或其所在用户组有该权限时为真；bShowMsg 为真时没有权限提示用户
+        /// </summary>
+        public static bool Security_Log(string sRightName, int n, bool bShowMsg, string sUserName)
+        {
+            string sMsg = "";
+            DataSet ds = RunSql("select HRightName from System_UserRight where Czymc=@p0 and HRightName=@p1"
+                + " union select r.HRightName from Gy_Czygl u join System_UserGroupRight r on r.GroupID=u.GroupID where u.Czymc=@p0 and r.HRightName=@p1",
+                ref sMsg, sUserName ?? "", sRightName);
+            if (ds != null && ds.Tables[0].Rows.Count > 0)
+            {
+                return true;
+            }
+            if (bShowMsg)
+            {
+                MessageBox.Show("您没有此权限，请与管理员联系！" + sMsg);
+            }
+            return false;
+        }
+
+        /// <summary>
+        /// 写系统日志；sNumber 为日志编号（没有时为空）
+        /// </summary>
+        public static void Add_Log(string sNumber, string sWorkList, string sUserName)
+        {
+            string sMsg = "";
+            RunSql("insert into Xt_SystemLog (HNumber,GeginDate,userid,WorkstationName,WorkList,SystemName,NetuserName,State) values (@p0,now(),@p1,@p2,@p3,@p4,@p5,@p6)",
+                ref sMsg, sNumber, sUserName ?? "", Environment.MachineName, sWorkList, Environment.OSVersion.VersionString, Environment.UserName, "成功");
+        }
+
+        /// <summary>
+        /// 密码的保存形式：SHA256 的十六进制小写
+        /// </summary>
+        public static string StrToPsd(string sPlain)
+        {
+            StringBuilder sb = new StringBuilder();
+            foreach (byte b in SHA256.Create().ComputeHash(Encoding.UTF8.GetBytes(sPlain ?? "")))
+            {
+                sb.Append(b.ToString("x2"));
+            }
+            return sb.ToString();
+        }
+
+        /// <summary>
+        /// 读取 HXErp.ini [CLOUD] 的云平台登录信息；没有设置地址时返回假
+        /// </summary>
+        public static bool GetCLOUDLoginInfo(ref string sMsg)
+        {
+            sCLOUDUrl = ClsIni.ReadIni("CLOUD", "Url", IniPath);
+            sCLOUDAcc = ClsIni.ReadIni("CLOUD", "Acc", IniPath);
+            sCLOUDUseName = ClsIni.ReadIni("CLOUD", "UserName", IniPath);
+            sCLOUDPsd = ClsIni.ReadIni("CLOUD", "PassWord", IniPath);
+            if (sCLOUDUrl == "")
+            {
+                sMsg = "没有设置云平台地址，请在HXErp.ini的[CLOUD]中设置Url！";
+                return false;
+            }
+            return true;
+        }
+
         #endregion
     
         #region 列表格式
