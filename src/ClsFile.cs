@@ -119,9 +119,7 @@ namespace BLL
 
             FileStream fs;
             FileInfo fi = new FileInfo(FileName);
-            // OpenWrite does not truncate, so bytes past the new length stay when an existing
-            // longer file is overwritten.
-            fs = fi.OpenWrite();
+            fs = fi.Open(FileMode.Create, FileAccess.Write);
             // With no row returned FileData is still null and this write throws.
             fs.Write(FileData, 0, FileData.Length);
             fs.Close();
