@@ -193,7 +193,7 @@ CREATE TABLE System_UserGroupRight (
 );
 
 INSERT INTO System_UserGroup (GroupID, GroupName) VALUES (1, '系统管理员');
-INSERT INTO Gy_Czygl (Czybm, Czymc, Czmm, GroupID) VALUES ('admin', '管理员', '', 1);
+INSERT INTO Gy_Czygl (Czybm, Czymc, Czmm, GroupID) VALUES ('admin', '管理员', 'e3b0c44298fc1c149afbf4c8996fb92427ae41e4649b934ca495991b7852b855', 1);
 
 DELIMITER //
 
