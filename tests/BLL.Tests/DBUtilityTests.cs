@@ -11,23 +11,6 @@ namespace BLL.Tests
 {
     public class DBUtilityTests
     {
-        /// <summary>
-        /// Runs act on the first visible T once it is open (the timer ticks inside ShowDialog's loop).
-        /// </summary>
-        private static Timer Answer<T>(Action<T> act) where T : Form
-        {
-            Timer oTimer = new Timer { Interval = 100 };
-            oTimer.Tick += (s, e) =>
-            {
-                T frm = Application.OpenForms.OfType<T>().FirstOrDefault(f => f.Visible);
-                if (frm == null) return;
-                oTimer.Dispose();
-                act(frm);
-            };
-            oTimer.Start();
-            return oTimer;
-        }
-
         private static void WithGroups(Action<ClsCN> test)
         {
             ClsCN oCn = new ClsCN();
@@ -43,10 +26,11 @@ namespace BLL.Tests
             {
                 long id = Convert.ToInt64(oCn.RunProcReturn("select GroupID from System_UserGroup where GroupName='T_dbu乙'", "t").Tables[0].Rows[0][0]);
                 ClsGy_UserGroup_View oView = new ClsGy_UserGroup_View();
-                Answer<frmBaseView>(f =>
+                Ui.Answer(f =>
                 {
-                    DataGridViewRow oRow = f.grdMain.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["角色名称"].Value.ToString() == "T_dbu乙");
-                    f.grdMain.CurrentCell = oRow.Cells[0];
+                    DataGridView grd = ((frmBaseView)f).grdMain;
+                    DataGridViewRow oRow = grd.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["角色名称"].Value.ToString() == "T_dbu乙");
+                    grd.CurrentCell = oRow.Cells[0];
                     f.DialogResult = DialogResult.OK;
                 });
                 Assert.True(oView.RefreshView(" and GroupName like 'T_dbu%'"));
@@ -61,7 +45,7 @@ namespace BLL.Tests
             WithGroups(oCn =>
             {
                 ClsGy_UserGroup_View oView = new ClsGy_UserGroup_View();
-                Answer<frmBaseView>(f => f.DialogResult = DialogResult.Cancel);
+                Ui.Answer(DialogResult.Cancel);
                 Assert.False(oView.RefreshViewDownMenu(" and GroupName like 'T_dbu%'", 10, 10));
                 Assert.Null(oView.omodel.GroupName);
             });
@@ -73,7 +57,7 @@ namespace BLL.Tests
             WithGroups(oCn =>
             {
                 ClsGy_UserGroup_View oView = new ClsGy_UserGroup_View();
-                using (Answer<frmBaseView>(f => f.DialogResult = DialogResult.Cancel))
+                using (Ui.Answer(DialogResult.Cancel))
                 {
                     Assert.True(oView.RefreshViewDownMenu(" and GroupName='T_dbu甲'", 10, 10));
                 }
@@ -91,11 +75,11 @@ namespace BLL.Tests
                 frm_B_BillQueryCondition_New frm = new frm_B_BillQueryCondition_New();
                 Assert.Equal("", frm.SqlStr);
                 frm.ViewName = "h_v_Xt_SystemLogList";
-                Answer<frm_B_BillQueryCondition_New>(f =>
+                Ui.Answer(f =>
                 {
-                    f.cmbHCol.SelectedItem = "操作内容";
-                    f.txtHValue.Text = "dbu'过";
-                    f.cmdOK.PerformClick();
+                    frm.cmbHCol.SelectedItem = "操作内容";
+                    frm.txtHValue.Text = "dbu'过";
+                    frm.cmdOK.PerformClick();
                 });
                 frm.ShowDialog();
                 Assert.Equal("OK", frm.Tag);

@@ -5,6 +5,9 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 
+// Application.OpenForms is shared by all threads: tests that answer dialogs must not run side by side.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace BLL.Tests
 {
     /// <summary>
@@ -24,8 +27,9 @@ namespace BLL.Tests
 
         /// <summary>
         /// When a form that is not open now shows (a dialog or a message box), calls answer with it once.
+        /// Dispose the returned timer to stop waiting when no form may show.
         /// </summary>
-        public static void Answer(Action<Form> answer)
+        public static System.Windows.Forms.Timer Answer(Action<Form> answer)
         {
             HashSet<Form> known = new HashSet<Form>(Application.OpenForms.Cast<Form>());
             System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
@@ -40,14 +44,15 @@ namespace BLL.Tests
                 }
             };
             t.Start();
+            return t;
         }
 
         /// <summary>
         /// Closes the next dialog or message box with the given result.
         /// </summary>
-        public static void Answer(DialogResult result)
+        public static System.Windows.Forms.Timer Answer(DialogResult result)
         {
-            Answer(f => f.DialogResult = result);
+            return Answer(f => f.DialogResult = result);
         }
     }
 }
