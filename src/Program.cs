@@ -1,11 +1,36 @@
 using System;
+using System.IO;
+using System.Windows.Forms;
+using Pub_Class;
+
 namespace BLL
 {
+    /// <summary>
+    /// 程序入口：打开 args[0] 指定的界面（默认系统日志），其余参数赋给调用方要设置的公共字段
+    /// </summary>
     static class Program
     {
         [STAThread]
         static void Main(string[] args)
         {
+            ClsPub.AppPath = Path.GetDirectoryName(Application.ExecutablePath);
+            ClsPub.CurUserName = Environment.UserName;
+            Application.EnableVisualStyles();
+            Application.Run(OpenForm(args));
+        }
+
+        private static Form OpenForm(string[] args)
+        {
+            switch (args.Length > 0 ? args[0] : "")
+            {
+                default:
+                    return new Xt_SystemLog();
+            }
+        }
+
+        private static string Arg(string[] args, int i)
+        {
+            return args.Length > i ? args[i] : "";
         }
     }
 }
