@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using System.Data;
 using System.Data.SqlClient;
 using Pub_Class;
+using ClsPub = Pub_Class.ClsPub;
 using Pub_Control;
 using SQLHelper;
 
