@@ -1,0 +1,115 @@
+using System;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Windows.Forms;
+using SQLHelper;
+using Xunit;
+
+namespace BLL.Tests
+{
+    public class Xt_FileTests
+    {
+        private readonly string sDir = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/', '\\');
+
+        public Xt_FileTests()
+        {
+            Pub_Class.ClsPub.AppPath = sDir;
+            Pub_Class.ClsPub.CurUserName = "测试";
+        }
+
+        // Opens the form for a bill and waits for timer1 to list its attachments (J01).
+        private static Xt_File Open(string sBillNo, out DataGridView grd)
+        {
+            Xt_File frm = new Xt_File { HBillNo = sBillNo, HBillType = "TEST" };
+            frm.Show();
+            grd = (DataGridView)frm.Controls.Find("grdMain", true)[0];
+            DataGridView g = grd;
+            Stopwatch sw = Stopwatch.StartNew();
+            while (g.DataSource == null && sw.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(10); }
+            Assert.NotNull(g.DataSource);
+            return frm;
+        }
+
+        private static void Click(Form frm, string sButton)
+        {
+            ((ToolStrip)frm.Controls.Find("Tool", true)[0]).Items[sButton].PerformClick();
+        }
+
+        // Answers the next modal dialogs in turn: a file dialog gets the path typed into its
+        // file name box and its Open/Save button pressed; a message box (null) gets OK.
+        private static void Answer(params string[] sAnswers)
+        {
+            int i = 0;
+            Form fLast = null;
+            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
+            t.Tick += (s, e) =>
+            {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && x != fLast);
+                if (f == null) return;
+                fLast = f;
+                if (sAnswers[i] == null)
+                {
+                    f.DialogResult = DialogResult.OK;
+                }
+                else
+                {
+                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sAnswers[i];
+                    ((Button)f.AcceptButton).PerformClick();
+                }
+                if (++i == sAnswers.Length) t.Dispose();
+            };
+            t.Start();
+        }
+
+        [Fact]
+        public void UploadListOpenDownloadDelete()
+        {
+            string sNo = "XTF" + DateTime.Now.Ticks;
+            string sName = sNo + ".bin";
+            string sSrc = Path.Combine(Path.GetTempPath(), sName);
+            string sTarget = Path.Combine(Path.GetTempPath(), sNo + "_down.bin");
+            byte[] bData = new byte[3000];
+            new Random().NextBytes(bData);
+            File.WriteAllBytes(sSrc, bData);
+            DataGridView grd;
+            Xt_File frm = Open(sNo, out grd);
+            try
+            {
+                Assert.Equal(0, grd.Rows.Count);
+
+                Answer(sSrc);
+                Click(frm, "Loading");
+                Assert.Equal(1, grd.Rows.Count);
+                Assert.Equal(sName, grd.Rows[0].Cells["文件名"].Value);
+                long id = (long)grd.Rows[0].Cells["HMainID"].Value;
+
+                // J02 writes AppPath\a\<name>, then Process.Start; Mono has no program to open it.
+                try { Click(frm, "ck"); } catch (Win32Exception) { }
+                Assert.Equal(bData, File.ReadAllBytes(sDir + "/a/" + sName));
+
+                Answer(sTarget, null);
+                Click(frm, "xz");
+                Assert.Equal(bData, File.ReadAllBytes(sTarget));
+                Assert.False(File.Exists(sDir + "/a/" + sName));
+
+                Answer((string)null);
+                Click(frm, "sc");
+                Assert.Equal(0, grd.Rows.Count);
+                ClsCN oCn = new ClsCN();
+                Assert.Equal(0, oCn.RunProcReturn("select * from Xt_FileList where HInterID=" + id, "t").Tables[0].Rows.Count);
+                Assert.Equal(0, oCn.RunProcReturn("select * from Xt_Accessories where HInterID=" + id, "t").Tables[0].Rows.Count);
+            }
+            finally
+            {
+                frm.Close();
+                File.Delete(sSrc);
+                File.Delete(sTarget);
+                File.Delete(sDir + "/a/" + sName);
+                new ClsCN().RunProc("delete a, f from Xt_FileList f left join Xt_Accessories a on a.HInterID=f.HInterID where f.HBillNo='" + sNo + "'");
+            }
+        }
+    }
+}
