@@ -1,9 +1,7 @@
 using System;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using System.Windows.Forms;
 using SQLHelper;
 using Xunit;
@@ -25,10 +23,8 @@ namespace BLL.Tests
         {
             Xt_File frm = new Xt_File { HBillNo = sBillNo, HBillType = "TEST" };
             frm.Show();
-            grd = (DataGridView)frm.Controls.Find("grdMain", true)[0];
-            DataGridView g = grd;
-            Stopwatch sw = Stopwatch.StartNew();
-            while (g.DataSource == null && sw.ElapsedMilliseconds < 10000) { Application.DoEvents(); Thread.Sleep(10); }
+            DataGridView g = grd = (DataGridView)frm.Controls.Find("grdMain", true)[0];
+            Ui.WaitFor(() => g.DataSource != null);
             Assert.NotNull(g.DataSource);
             return frm;
         }
@@ -38,30 +34,11 @@ namespace BLL.Tests
             ((ToolStrip)frm.Controls.Find("Tool", true)[0]).Items[sButton].PerformClick();
         }
 
-        // Answers the next modal dialogs in turn: a file dialog gets the path typed into its
-        // file name box and its Open/Save button pressed; a message box (null) gets OK.
-        private static void Answer(params string[] sAnswers)
+        // Answers Mono's file dialog: types the path into its file name box, presses Open/Save.
+        private static void FileName(Form f, string sPath)
         {
-            int i = 0;
-            Form fLast = null;
-            System.Windows.Forms.Timer t = new System.Windows.Forms.Timer { Interval = 50 };
-            t.Tick += (s, e) =>
-            {
-                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Modal && x.Visible && x != fLast);
-                if (f == null) return;
-                fLast = f;
-                if (sAnswers[i] == null)
-                {
-                    f.DialogResult = DialogResult.OK;
-                }
-                else
-                {
-                    f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sAnswers[i];
-                    ((Button)f.AcceptButton).PerformClick();
-                }
-                if (++i == sAnswers.Length) t.Dispose();
-            };
-            t.Start();
+            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sPath;
+            ((Button)f.AcceptButton).PerformClick();
         }
 
         [Fact]
@@ -80,7 +57,7 @@ namespace BLL.Tests
             {
                 Assert.Equal(0, grd.Rows.Count);
 
-                Answer(sSrc);
+                Ui.Answer(f => FileName(f, sSrc));
                 Click(frm, "Loading");
                 Assert.Equal(1, grd.Rows.Count);
                 Assert.Equal(sName, grd.Rows[0].Cells["文件名"].Value);
@@ -90,12 +67,12 @@ namespace BLL.Tests
                 try { Click(frm, "ck"); } catch (Win32Exception) { }
                 Assert.Equal(bData, File.ReadAllBytes(sDir + "/a/" + sName));
 
-                Answer(sTarget, null);
+                Ui.Answer(f => { Ui.Answer(DialogResult.OK); FileName(f, sTarget); });
                 Click(frm, "xz");
                 Assert.Equal(bData, File.ReadAllBytes(sTarget));
                 Assert.False(File.Exists(sDir + "/a/" + sName));
 
-                Answer((string)null);
+                Ui.Answer(DialogResult.OK);
                 Click(frm, "sc");
                 Assert.Equal(0, grd.Rows.Count);
                 ClsCN oCn = new ClsCN();
