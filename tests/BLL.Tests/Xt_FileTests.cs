@@ -88,5 +88,30 @@ namespace BLL.Tests
                 new ClsCN().RunProc("delete a, f from Xt_FileList f left join Xt_Accessories a on a.HInterID=f.HInterID where f.HBillNo='" + sNo + "'");
             }
         }
+
+        [Fact]
+        public void ColumnWidthsAreSavedAndReset()
+        {
+            DataGridView grd;
+            Xt_File frm = Open("XTF-GRID", out grd);
+            try
+            {
+                grd.Columns["文件名"].Width = 222;
+                Click(frm, "bclk");
+                frm.Close();
+                frm = Open("XTF-GRID", out grd);
+                Assert.Equal(222, grd.Columns["文件名"].Width);
+
+                Click(frm, "mrlk");
+                frm.Close();
+                frm = Open("XTF-GRID", out grd);
+                Assert.Equal(100, grd.Columns["文件名"].Width);
+            }
+            finally
+            {
+                frm.Close();
+                File.Delete(sDir + "/GridView/Xt_File.txt");
+            }
+        }
     }
 }
