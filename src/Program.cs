@@ -23,6 +23,8 @@ namespace BLL
         {
             switch (args.Length > 0 ? args[0] : "")
             {
+                case "Xt_File":
+                    return new Xt_File { HBillNo = Arg(args, 1), HBillType = Arg(args, 2) };
                 default:
                     return new Xt_SystemLog();
             }
