@@ -3,6 +3,7 @@ using System.Windows.Forms;
 using Pub_Class;
 using DBUtility;
 using SQLHelper;
+using ClsPub = Pub_Class.ClsPub;
 
 namespace BLL
 {
@@ -208,7 +209,7 @@ namespace BLL
             fForm.sBillModel = this.ModCaption;
             fForm.ShowDialog();
             // The report is built and printed only when a template was confirmed in the picker.
-            if (fForm.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (fForm.OKTag == ClsPub.Enum_OKTag.OpenFao)
             {
                 Sub_SetReport(fForm.sOpenTmp);
                 Report.Print(true);
@@ -224,7 +225,7 @@ namespace BLL
             fForm.sBillName = this.ModName;
             fForm.sBillModel = this.ModCaption;
             fForm.ShowDialog();
-            if (fForm.OKTag == ClsPub.Enum_OKTag.Yes)
+            if (fForm.OKTag == ClsPub.Enum_OKTag.OpenFao)
             {
                 Sub_SetReport(fForm.sOpenTmp);
                 Report.PrintPreview(true);

@@ -25,6 +25,8 @@ namespace BLL
             {
                 case "Xt_File":
                     return new Xt_File { HBillNo = Arg(args, 1), HBillType = Arg(args, 2) };
+                case "Gy_DataInTmp":
+                    return new Gy_DataInTmp { sSheetName = Arg(args, 1) };
                 default:
                     return new Xt_SystemLog();
             }
