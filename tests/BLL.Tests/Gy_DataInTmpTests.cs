@@ -1,0 +1,36 @@
+using System;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace BLL.Tests
+{
+    public class Gy_DataInTmpTests
+    {
+        private class DataIn : Gy_DataInTmp
+        {
+            public override void initData()
+            {
+                base.initData();
+                sSheetName = "物料";
+            }
+        }
+
+        [Fact]
+        public void LoadsTheSheetAndPrintsTheGridsRows()
+        {
+            DataIn f = new DataIn();
+            f.Show();
+            f.ExcelPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataIn.xls");
+            Assert.True(f.OpenExcelData());
+            DataGridView grd = (DataGridView)f.Controls.Find("grdMain", true)[0];
+            Assert.Equal(2, grd.Rows.Count);
+            string[] rows = grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["代码"].Value + "\t" + r.Cells["名称"].Value + "\t" + r.Cells["数量"].Value).ToArray();
+
+            string[] lines = Print.Run(f, "数据导入列表");
+            f.Close();
+            Assert.Equal("代码\t名称\t数量", lines[1]);
+            Assert.Equal(rows, lines.Skip(2));
+        }
+    }
+}
