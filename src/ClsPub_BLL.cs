@@ -233,7 +233,7 @@ namespace BLL
         {
             if (HWhID == 0)
                 return;
-            ClsIF_Warehouse_View otable = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View otable = new DAL.ClsIF_Warehouse_View();
             if (otable.GetInfoByID(HWhID))
             {
                 grdMain.Rows[i].Cells[HWHIDCol].Value = otable.omodel.HItemID;
@@ -694,7 +694,7 @@ namespace BLL
         {
             if (HWhID == 0)
                 return;
-            ClsIF_Warehouse_View otable = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View otable = new DAL.ClsIF_Warehouse_View();
             if (otable.GetInfoByID(HWhID))
             {
                 grdMain.Rows[i].Cells[HWHIDCol].Value = otable.omodel.HItemID;
@@ -707,7 +707,7 @@ namespace BLL
         {
             if (HWhID == 0)
                 return;
-            ClsIF_Warehouse_View otable = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View otable = new DAL.ClsIF_Warehouse_View();
             if (otable.GetInfoByID(HWhID))
             {
 

@@ -27,6 +27,8 @@ namespace BLL
                     return new Xt_File { HBillNo = Arg(args, 1), HBillType = Arg(args, 2) };
                 case "Gy_DataInTmp":
                     return new Gy_DataInTmp { sSheetName = Arg(args, 1) };
+                case "Xt_UpDownBillList":
+                    return new Xt_UpDownBillList { sSQL_Out = Arg(args, 1) };
                 default:
                     return new Xt_SystemLog();
             }
