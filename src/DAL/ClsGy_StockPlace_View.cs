@@ -6,18 +6,11 @@ namespace DAL
     public class ClsGy_StockPlace_View : DBUtility.ClsGy_Base_View
     {
         public Model.ClsGy_StockPlace_Model omodel = new Model.ClsGy_StockPlace_Model();
-        private SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
         public ClsGy_StockPlace_View()
         {
             MvarItemKey = "Gy_StockPlace";
             MvarReportTitle = "仓位";
             SQLName = "Select HItemID,HNumber,HName from Gy_StockPlace order by HNumber";
-        }
-
-        public override bool GetInfoByID(long lngItemID)
-        {
-            DataSet ds = oCn.RunParamReturn("Select * from " + MvarItemKey + " Where HItemID=@p0", MvarItemKey, ref ClsPub.sExeReturnInfo, lngItemID);
-            return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
         }
 
         public override bool GetInfo(DataSet ds)

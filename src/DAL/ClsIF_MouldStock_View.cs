@@ -6,18 +6,11 @@ namespace DAL
     public class ClsIF_MouldStock_View : DBUtility.ClsGy_Base_View
     {
         public Model.ClsGy_MouldStock_Model omodel = new Model.ClsGy_MouldStock_Model();
-        private SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
         public ClsIF_MouldStock_View()
         {
             MvarItemKey = "h_v_IF_MouldStock";
             MvarReportTitle = "模具仓库";
             SQLName = "Select HItemID,HNumber,HName from h_v_IF_MouldStock order by HNumber";
-        }
-
-        public override bool GetInfoByID(long lngItemID)
-        {
-            DataSet ds = oCn.RunParamReturn("Select * from " + MvarItemKey + " Where HItemID=@p0", MvarItemKey, ref ClsPub.sExeReturnInfo, lngItemID);
-            return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
         }
 
         public override bool GetInfo(DataSet ds)

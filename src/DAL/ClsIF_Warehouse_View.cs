@@ -19,12 +19,6 @@ namespace DAL
             return oCn.RunProcReturn("Select * from " + MvarItemKey + " Where 1=1 " + sWhere, MvarItemKey);
         }
 
-        public override bool GetInfoByID(long lngItemID)
-        {
-            DataSet ds = oCn.RunParamReturn("Select * from " + MvarItemKey + " Where HItemID=@p0", MvarItemKey, ref ClsPub.sExeReturnInfo, lngItemID);
-            return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
-        }
-
         public override bool GetInfo(DataSet ds)
         {
             DataRow oRow = ds.Tables[0].Rows[0];

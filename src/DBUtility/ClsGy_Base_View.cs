@@ -7,7 +7,7 @@ using SQLHelper;
 namespace DBUtility
 {
     /// <summary>
-    /// 基础资料视图基类：子类设置 MvarItemKey、MvarReportTitle 和列表语句 SQLName，并实现 GetInfoByID / GetInfo。
+    /// 基础资料视图基类：子类设置 MvarItemKey、MvarReportTitle 和列表语句 SQLName，并实现 GetInfo（GetInfoByID 默认按 HItemID 读 MvarItemKey）。
     /// RefreshView* 列出 SQLName 的行供选择；选中后 oModel 取第一列为 HItemID、HNumber / HName 列（有则取），
     /// 再调用 GetInfoByID 填子类的 omodel。取消或无记录返回 false。
     /// </summary>
@@ -18,9 +18,13 @@ namespace DBUtility
         public string SQLName = "";
         public ClsGy_Base_Model oModel = new ClsGy_Base_Model();
 
+        /// <summary>
+        /// 按 HItemID 读 MvarItemKey 的一行，交给 GetInfo
+        /// </summary>
         public virtual bool GetInfoByID(long lngItemID)
         {
-            return false;
+            DataSet ds = new ClsCN().RunParamReturn("Select * from " + MvarItemKey + " Where HItemID=@p0", MvarItemKey, ref Pub_Class.ClsPub.sExeReturnInfo, lngItemID);
+            return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
         }
 
         public virtual bool GetInfo(DataSet ds)
