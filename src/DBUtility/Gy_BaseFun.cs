@@ -127,46 +127,11 @@ namespace DBUtility
         }
 
         /// <summary>
-        /// 引出列表：标题行和每一行以制表符分隔，gb2312 文本，文件名默认为 sTitle
+        /// 引出列表：由 BLL.ClsPub_BLL.DataToExcel 写成制表符分隔的 gb2312 文本；sTitle 不用
         /// </summary>
         public static void DataToExcel(string sTitle, DataGridView grd)
         {
-            SaveFileDialog oDlg = new SaveFileDialog();
-            oDlg.Filter = "Excel(*.xls)|*.xls|Excel(*.xlsx)|*.xlsx";
-            oDlg.RestoreDirectory = true;
-            oDlg.CreatePrompt = true;
-            oDlg.Title = "数据视图导出EXCEL文件";
-            oDlg.FileName = sTitle;
-            if (oDlg.ShowDialog() != DialogResult.OK)
-                return;
-
-            DateTime dBegin = DateTime.Now;
-            try
-            {
-                using (StreamWriter oWriter = new StreamWriter(oDlg.OpenFile(), System.Text.Encoding.GetEncoding("gb2312")))
-                {
-                    string sLine = "";
-                    for (int iCol = 0; iCol < grd.ColumnCount; iCol++)
-                    {
-                        sLine += (iCol > 0 ? "\t" : "") + grd.Columns[iCol].HeaderText;
-                    }
-                    oWriter.WriteLine(sLine);
-                    for (int iRow = 0; iRow < grd.Rows.Count; iRow++)
-                    {
-                        sLine = "";
-                        for (int iCol = 0; iCol < grd.ColumnCount; iCol++)
-                        {
-                            sLine += (iCol > 0 ? "\t" : "") + Pub_Class.ClsPub.isStrNull(grd.Rows[iRow].Cells[iCol].Value);
-                        }
-                        oWriter.WriteLine(sLine);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message);
-            }
-            MessageBox.Show("将此工作表导出为excel共耗时：" + DateTime.Now.Subtract(dBegin).TotalMilliseconds.ToString() + "毫秒");
+            BLL.ClsPub_BLL.DataToExcel(grd);
         }
     }
 }

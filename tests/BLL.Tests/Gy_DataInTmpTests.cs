@@ -28,9 +28,26 @@ namespace BLL.Tests
             string[] rows = grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["代码"].Value + "\t" + r.Cells["名称"].Value + "\t" + r.Cells["数量"].Value).ToArray();
 
             string[] lines = Print.Run(f, "数据导入列表");
-            f.Close();
             Assert.Equal("代码\t名称\t数量", lines[1]);
             Assert.Equal(rows, lines.Skip(2));
+
+            string sFile = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "T_dc" + DateTime.Now.Ticks + ".xls");
+            Ui.Answer(d =>
+            {
+                Ui.Answer(m =>
+                {
+                    if (!System.IO.File.Exists(sFile))
+                    {
+                        Ui.Answer(DialogResult.OK);
+                    }
+                    m.DialogResult = System.IO.File.Exists(sFile) ? DialogResult.OK : DialogResult.Yes;
+                });
+                Ui.FileName(d, sFile);
+            });
+            ((ToolStrip)f.Controls.Find("Tool", true)[0]).Items["dc"].PerformClick();
+            f.Close();
+            Assert.Equal(lines.Skip(1), System.IO.File.ReadAllLines(sFile, System.Text.Encoding.GetEncoding("gb2312")));
+            System.IO.File.Delete(sFile);
         }
     }
 }

@@ -54,5 +54,14 @@ namespace BLL.Tests
         {
             return Answer(f => f.DialogResult = result);
         }
+    
+        /// <summary>
+        /// Answers Mono's file dialog: types the path into its file name box, presses Open/Save.
+        /// </summary>
+        public static void FileName(Form f, string sPath)
+        {
+            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sPath;
+            ((Button)f.AcceptButton).PerformClick();
+        }
     }
 }

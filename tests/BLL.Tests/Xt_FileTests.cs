@@ -34,13 +34,6 @@ namespace BLL.Tests
             ((ToolStrip)frm.Controls.Find("Tool", true)[0]).Items[sButton].PerformClick();
         }
 
-        // Answers Mono's file dialog: types the path into its file name box, presses Open/Save.
-        private static void FileName(Form f, string sPath)
-        {
-            f.Controls.OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = sPath;
-            ((Button)f.AcceptButton).PerformClick();
-        }
-
         [Fact]
         public void UploadListOpenDownloadDelete()
         {
@@ -57,7 +50,7 @@ namespace BLL.Tests
             {
                 Assert.Equal(0, grd.Rows.Count);
 
-                Ui.Answer(f => FileName(f, sSrc));
+                Ui.Answer(f => Ui.FileName(f, sSrc));
                 Click(frm, "Loading");
                 Assert.Equal(1, grd.Rows.Count);
                 Assert.Equal(sName, grd.Rows[0].Cells["文件名"].Value);
@@ -67,7 +60,7 @@ namespace BLL.Tests
                 try { Click(frm, "ck"); } catch (Win32Exception) { }
                 Assert.Equal(bData, File.ReadAllBytes(sDir + "/a/" + sName));
 
-                Ui.Answer(f => { Ui.Answer(DialogResult.OK); FileName(f, sTarget); });
+                Ui.Answer(f => { Ui.Answer(DialogResult.OK); Ui.FileName(f, sTarget); });
                 Click(frm, "xz");
                 Assert.Equal(bData, File.ReadAllBytes(sTarget));
                 Assert.False(File.Exists(sDir + "/a/" + sName));
