@@ -1,11 +1,9 @@
 using System.Data;
-using Pub_Class;
 
 namespace DAL
 {
-    public class ClsIF_Warehouse_View : DBUtility.ClsGy_Base_View
+    public class ClsIF_Warehouse_View : DBUtility.ClsGy_Base_View<Model.ClsGy_Warehouse_Model>
     {
-        public Model.ClsGy_Warehouse_Model omodel = new Model.ClsGy_Warehouse_Model();
         private SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
         public ClsIF_Warehouse_View()
         {
@@ -17,16 +15,6 @@ namespace DAL
         public DataSet GetList(string sWhere)
         {
             return oCn.RunProcReturn("Select * from " + MvarItemKey + " Where 1=1 " + sWhere, MvarItemKey);
-        }
-
-        public override bool GetInfo(DataSet ds)
-        {
-            DataRow oRow = ds.Tables[0].Rows[0];
-            omodel = new Model.ClsGy_Warehouse_Model();
-            omodel.HItemID = ClsPub.isLong(oRow["HItemID"]);
-            omodel.HNumber = ClsPub.isStrNull(oRow["HNumber"]);
-            omodel.HName = ClsPub.isStrNull(oRow["HName"]);
-            return true;
         }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Reflection;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using SQLHelper;
@@ -116,6 +117,28 @@ namespace DBUtility
             Match oOrder = Regex.Match(SQLName, @"\border\s+by\b", RegexOptions.IgnoreCase | RegexOptions.RightToLeft);
             int i = oOrder.Success ? oOrder.Index : SQLName.Length;
             return SQLName.Substring(0, i) + " " + sWhere + " " + SQLName.Substring(i);
+        }
+    }
+
+    /// <summary>
+    /// 带 omodel 的基础资料视图：GetInfo 把第一行按列名填进 omodel 的同名字段（没有的列、空值跳过）
+    /// </summary>
+    public class ClsGy_Base_View<T> : ClsGy_Base_View where T : new()
+    {
+        public T omodel = new T();
+
+        public override bool GetInfo(DataSet ds)
+        {
+            DataRow oRow = ds.Tables[0].Rows[0];
+            omodel = new T();
+            foreach (FieldInfo oField in typeof(T).GetFields())
+            {
+                if (oRow.Table.Columns.Contains(oField.Name) && oRow[oField.Name] != DBNull.Value)
+                {
+                    oField.SetValue(omodel, Convert.ChangeType(oRow[oField.Name], oField.FieldType));
+                }
+            }
+            return true;
         }
     }
 }

@@ -5,5 +5,9 @@ namespace Model
         public long HItemID;
         public string HNumber = "";
         public string HName = "";
+        public long HSPGroupID;
+        public long HWHID;
+        public string HWhNumber = "";
+        public string HWhName = "";
     }
 }

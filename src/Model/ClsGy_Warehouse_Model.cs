@@ -5,5 +5,6 @@ namespace Model
         public long HItemID;
         public string HNumber = "";
         public string HName = "";
+        public bool HIsStockMgr;
     }
 }
