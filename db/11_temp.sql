@@ -82,6 +82,9 @@ CREATE TABLE IF NOT EXISTS IF_SourceBillSub (
   PRIMARY KEY (HInterID, HEntryID)
 );
 
+-- A box on a pallet names its pallet barcode (ClsKF_PonderationBillMain_Temp_Ctl.AddNew_More).
+ALTER TABLE IF EXISTS Gy_BarCodeBill ADD COLUMN IF NOT EXISTS HPackBarCode VARCHAR(100) NOT NULL DEFAULT '';
+
 -- The warehouse that takes downgraded goods (h_p_WMS_GetBillWHID_JDP).
 ALTER TABLE Gy_Warehouse ADD COLUMN IF NOT EXISTS HJDPFlag BOOL NOT NULL DEFAULT 0;
 
