@@ -2,6 +2,7 @@ using System.Windows.Forms;
 using DBUtility;
 using Pub_Class;
 using DAL;
+using ClsPub = Pub_Class.ClsPub;
 namespace BLL
 {
     /// <summary>

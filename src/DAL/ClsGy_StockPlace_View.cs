@@ -8,5 +8,13 @@ namespace DAL
             MvarReportTitle = "仓位";
             SQLName = "Select HItemID,HNumber,HName from Gy_StockPlace order by HNumber";
         }
+
+        /// <summary>
+        /// 只列出仓库 HWhID 下的仓位
+        /// </summary>
+        public bool RefreshViewByWh(long HWhID)
+        {
+            return RefreshView(" and HWHID=" + HWhID.ToString());
+        }
     }
 }
