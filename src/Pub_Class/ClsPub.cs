@@ -18,7 +18,7 @@ namespace Pub_Class
 
         public enum Enum_InputMode { Enum_Browse }
 
-        public enum Enum_OKTag { OK, Yes, OpenFao }
+        public enum Enum_OKTag { OK, Yes, OpenFao, Cancel }
 
         /// <summary>最后一次执行的返回信息</summary>
         public static string sExeReturnInfo = "";

@@ -1,0 +1,9 @@
+namespace Model
+{
+    /// <summary>
+    /// 合箱单表头
+    /// </summary>
+    public class ClsSc_PackUnionBillMain : ClsSc_PackBillMain
+    {
+    }
+}
