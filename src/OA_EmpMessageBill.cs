@@ -10,6 +10,7 @@ using SQLHelper;
 using Model;
 using DAL;
 using Pub_Class;
+using ClsPub = Pub_Class.ClsPub;
 using System.Drawing.Drawing2D;
 using Pub_Control;
 namespace BLL

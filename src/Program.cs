@@ -29,6 +29,10 @@ namespace BLL
                     return new Gy_DataInTmp { sSheetName = Arg(args, 1) };
                 case "Xt_UpDownBillList":
                     return new Xt_UpDownBillList { sSQL_Out = Arg(args, 1) };
+                case "OA_EmpMessageBill":
+                    OA_EmpMessageBill frm = new OA_EmpMessageBill { BillStatus = args.Length > 1 ? ClsPub.Enum_BillStatus.Init : ClsPub.Enum_BillStatus.Add };
+                    frm.BillOld.omodel.HInterID = ClsPub.isLong(Arg(args, 1));
+                    return frm;
                 default:
                     return new Xt_SystemLog();
             }
