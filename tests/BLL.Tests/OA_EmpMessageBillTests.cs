@@ -148,7 +148,9 @@ namespace BLL.Tests
         [Fact]
         public void DeleteShowsTheNextBillOrElseThePrevious()
         {
-            long id1 = NewBill("OAT-D1"), id2 = NewBill("OAT-D2"), id3 = NewBill("OAT-D3");
+            NewBill("OAT-D1");
+            long id2 = NewBill("OAT-D2");
+            NewBill("OAT-D3");
             OA_EmpMessageBill frm = Open(id2);
             try
             {
@@ -222,7 +224,10 @@ namespace BLL.Tests
         [Fact]
         public void PreviousNextAndLastBrowseByNumber()
         {
-            long id1 = NewBill("OAT-B1"), id3 = NewBill("OAT-B3"), id2 = NewBill("OAT-B2");
+            // Made out of number order, so the order of interior ids differs from the numbers'.
+            long id1 = NewBill("OAT-B1");
+            NewBill("OAT-B3");
+            NewBill("OAT-B2");
             OA_EmpMessageBill frm = Open(id1);
             try
             {
