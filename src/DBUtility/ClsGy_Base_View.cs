@@ -24,13 +24,35 @@ namespace DBUtility
         /// </summary>
         public virtual bool GetInfoByID(long lngItemID)
         {
-            DataSet ds = new ClsCN().RunParamReturn("Select * from " + MvarItemKey + " Where HItemID=@p0", MvarItemKey, ref Pub_Class.ClsPub.sExeReturnInfo, lngItemID);
+            return GetInfoBySql("Select * from " + MvarItemKey + " Where HItemID=@p0", lngItemID);
+        }
+
+        /// <summary>
+        /// 读语句（参数 @p0、@p1…）的第一行，交给 GetInfo；没有行或出错返回 false
+        /// </summary>
+        protected bool GetInfoBySql(string sSql, params object[] oValues)
+        {
+            DataSet ds = new ClsCN().RunParamReturn(sSql, MvarItemKey, ref Pub_Class.ClsPub.sExeReturnInfo, oValues);
             return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
         }
 
         public virtual bool GetInfo(DataSet ds)
         {
             return false;
+        }
+
+        /// <summary>
+        /// MvarItemKey 中满足条件的全部行；sWhere 为以 and 开头的条件，出错时抛出异常
+        /// </summary>
+        public DataSet GetList(string sWhere)
+        {
+            string sErr = "";
+            DataSet ds = new ClsCN().RunProcReturn("Select * from " + MvarItemKey + " Where 1=1 " + sWhere, MvarItemKey, ref sErr);
+            if (ds == null)
+            {
+                throw new Exception(sErr);
+            }
+            return ds;
         }
 
         public void Dispose()

@@ -1,0 +1,48 @@
+-- The ERP-interface master data (h_v_IF_*, read by src/DAL/ClsIF_*_View.cs), the barcode archive and
+-- what ClsPub_BLL's grid helpers read.
+USE HXErp;
+
+CREATE OR REPLACE VIEW h_v_IF_Department AS
+SELECT HItemID, HNumber, HName FROM Gy_Department;
+
+-- One row per stock place and its warehouse.
+CREATE OR REPLACE VIEW h_v_IF_StockPlace AS
+SELECT s.HItemID, s.HNumber, s.HName, s.HSPGroupID, s.HWHID, w.HNumber AS HWhNumber, w.HName AS HWhName
+FROM Gy_StockPlace s LEFT JOIN Gy_Warehouse w ON w.HItemID = s.HWHID;
+
+-- Barcode archive: one row per printed barcode (托盘条码 / 唯一条码 / …) with its material and source bill line.
+CREATE TABLE IF NOT EXISTS Gy_BarCodeBill (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HBarCode VARCHAR(100) NOT NULL DEFAULT '',
+  HBarCodeType VARCHAR(20) NOT NULL DEFAULT '',
+  HMaterID BIGINT NOT NULL DEFAULT 0,
+  HAuxPropID BIGINT NOT NULL DEFAULT 0,
+  HErpClsID INT NOT NULL DEFAULT 0,
+  HQty DECIMAL(18,6) NOT NULL DEFAULT 0,
+  HBatchNo VARCHAR(50) NOT NULL DEFAULT '',
+  HMTONo VARCHAR(50) NOT NULL DEFAULT '',
+  HSTOCKORGID BIGINT NOT NULL DEFAULT 0,
+  HOWNERID BIGINT NOT NULL DEFAULT 0,
+  HSourceInterID BIGINT NOT NULL DEFAULT 0,
+  HSourceEntryID BIGINT NOT NULL DEFAULT 0,
+  HSourceBillNo VARCHAR(50) NOT NULL DEFAULT '',
+  HSourceBillType VARCHAR(20) NOT NULL DEFAULT ''
+);
+
+DELIMITER //
+
+-- The source bill line of bill HInterID that a scanned barcode belongs to: the first of the bill's
+-- source lines (KF_PonderationBillMain_Temp rows with a source) for the barcode's material.
+-- Column 0 is 0 when one is found, else 1 with an empty line.
+CREATE PROCEDURE h_p_WMS_GetBarCodeSourceInterID(IN HInterID BIGINT, IN HBarCode VARCHAR(100))
+BEGIN
+  SELECT 0 AS HStatus, t.HSourceBillNo, t.HSourceEntryID, t.HSourceInterID, t.HQtyMust
+  FROM KF_PonderationBillMain_Temp t JOIN Gy_BarCodeBill b ON b.HBarCode = HBarCode AND b.HMaterID = t.HMaterID
+  WHERE t.HInterID = HInterID AND t.HSourceInterID <> 0
+  UNION ALL
+  SELECT 1, '', 0, 0, 0
+  ORDER BY HStatus, HSourceEntryID
+  LIMIT 1;
+END //
+
+DELIMITER ;
