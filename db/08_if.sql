@@ -5,6 +5,76 @@ USE HXErp;
 CREATE OR REPLACE VIEW h_v_IF_Department AS
 SELECT HItemID, HNumber, HName FROM Gy_Department;
 
+CREATE OR REPLACE VIEW h_v_IF_Area AS
+SELECT HItemID, HNumber, HName FROM Gy_AreaSet;
+
+CREATE OR REPLACE VIEW h_v_IF_BadReason AS
+SELECT HItemID, HNumber, HName FROM Gy_BadReason;
+
+CREATE OR REPLACE VIEW h_v_IF_Currency AS
+SELECT HItemID, HNumber, HName, HExchangeRate FROM Gy_Currency;
+
+CREATE OR REPLACE VIEW h_v_IF_Customer AS
+SELECT HItemID, HNumber, HName FROM Gy_Customer;
+
+CREATE OR REPLACE VIEW h_v_IF_Employee AS
+SELECT HItemID, HNumber, HName, HGroupID FROM Gy_Employee;
+
+CREATE OR REPLACE VIEW h_v_IF_Group AS
+SELECT HItemID, HNumber, HName, HCenterID FROM Gy_Group;
+
+CREATE OR REPLACE VIEW h_v_IF_Process AS
+SELECT HItemID, HNumber, HName, HMainProcID FROM Gy_Process;
+
+CREATE OR REPLACE VIEW h_v_IF_Source AS
+SELECT HItemID, HNumber, HName FROM Gy_Source;
+
+CREATE OR REPLACE VIEW h_v_IF_Supplier AS
+SELECT HItemID, HNumber, HName FROM Gy_Supplier;
+
+CREATE OR REPLACE VIEW h_v_IF_Unit AS
+SELECT HItemID, HNumber, HName FROM Gy_Unit;
+
+CREATE OR REPLACE VIEW h_v_IF_StockPlaceGroup AS
+SELECT HItemID, HNumber, HName FROM Gy_StockPlaceGroup;
+
+CREATE OR REPLACE VIEW h_v_IF_WorkCenter AS
+SELECT HItemID, HNumber, HName FROM Gy_WorkCenter;
+
+CREATE OR REPLACE VIEW h_v_IF_SettleStyle AS
+SELECT HItemID, HNumber, HName FROM Gy_SettleStyle;
+
+CREATE OR REPLACE VIEW h_v_IF_PoStockStyle AS
+SELECT HItemID, HNumber, HName FROM Gy_PoStockStyle;
+
+CREATE OR REPLACE VIEW h_v_IF_Property AS
+SELECT HItemID, HNumber, HName FROM Gy_Property;
+
+-- Material with its unit's number and name.
+CREATE OR REPLACE VIEW h_v_IF_Material AS
+SELECT m.HItemID, m.HNumber, m.HName, m.HModel, m.HUnitID, u.HNumber AS HUnitNumber, u.HName AS HUnitName
+FROM Gy_Material m LEFT JOIN Gy_Unit u ON u.HItemID = m.HUnitID;
+
+-- Kinds that have no local table.
+CREATE TABLE IF NOT EXISTS h_v_IF_Mould (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HNumber VARCHAR(50) NOT NULL DEFAULT '',
+  HName VARCHAR(100) NOT NULL DEFAULT '',
+  HModel VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+CREATE TABLE IF NOT EXISTS Gy_WorkStation (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HNumber VARCHAR(50) NOT NULL DEFAULT '',
+  HName VARCHAR(100) NOT NULL DEFAULT ''
+);
+
+-- The processes of a production order (ClsBaseSelect_InterFace.SetTextByProc_ICMO).
+CREATE TABLE IF NOT EXISTS K3_ICMOBillList_HProcID (
+  HMainID BIGINT NOT NULL,
+  HProcID BIGINT NOT NULL
+);
+
 -- One row per stock place and its warehouse.
 CREATE OR REPLACE VIEW h_v_IF_StockPlace AS
 SELECT s.HItemID, s.HNumber, s.HName, s.HSPGroupID, s.HWHID, w.HNumber AS HWhNumber, w.HName AS HWhName

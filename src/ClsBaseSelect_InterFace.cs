@@ -4,6 +4,7 @@ using Pub_Class;
 using DAL;
 using DBUtility;
 using SQLHelper;
+using ClsPub = Pub_Class.ClsPub;
 namespace BLL
 {
     /// <summary>
@@ -96,7 +97,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByEmp_Group(System.Windows.Forms.TextBox txt, long HGroupID)
         {
-            ClsIF_Employee_View oClass = new ClsIF_Employee_View();
+            DAL.ClsIF_Employee_View oClass = new DAL.ClsIF_Employee_View();
             //刷新按钮或空格
             if (oClass.RefreshView("and HGroupID=" + HGroupID.ToString()))
             {
@@ -115,7 +116,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByEmp_Group(System.Windows.Forms.DataGridView grdMain, int i, int HEmpIDCol, int HEmpNumberCol, int HEmpNameCol, long HGroupID)
         {
-            ClsIF_Employee_View oClass = new ClsIF_Employee_View();
+            DAL.ClsIF_Employee_View oClass = new DAL.ClsIF_Employee_View();
             //刷新按钮或空格
             if (oClass.RefreshView("and HGroupID=" + HGroupID.ToString()))
             {
@@ -150,7 +151,7 @@ namespace BLL
 
         public static void SetTextBySupplier(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Supplier_View oClass = new ClsIF_Supplier_View();
+            DAL.ClsIF_Supplier_View oClass = new DAL.ClsIF_Supplier_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -174,7 +175,7 @@ namespace BLL
         /// </summary>
         public static void SetTextBySupplier(System.Windows.Forms.TextBox txt, string sWhere)
         {
-            ClsIF_Supplier_View oClass = new ClsIF_Supplier_View();
+            DAL.ClsIF_Supplier_View oClass = new DAL.ClsIF_Supplier_View();
             //刷新按钮或空格
             if (oClass.RefreshView(sWhere))
             {
@@ -197,7 +198,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByProc_ICMO(System.Windows.Forms.TextBox txt, long HICMOInterID)
         {
-            ClsIF_Process_View oClass = new ClsIF_Process_View();
+            DAL.ClsIF_Process_View oClass = new DAL.ClsIF_Process_View();
             //刷新按钮或空格
             if (oClass.RefreshView(" and HItemID in (select HProcID "
                 + " from K3_ICMOBillList_HProcID"
@@ -218,7 +219,7 @@ namespace BLL
 
         public static void SetTextByCus(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Customer_View oClass = new ClsIF_Customer_View();
+            DAL.ClsIF_Customer_View oClass = new DAL.ClsIF_Customer_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -237,7 +238,7 @@ namespace BLL
 
         public static void SetTextBySource(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Source_View oClass = new ClsIF_Source_View();
+            DAL.ClsIF_Source_View oClass = new DAL.ClsIF_Source_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -256,7 +257,7 @@ namespace BLL
         /// </summary>
         public static void SetGridBySource(System.Windows.Forms.DataGridView grdMain, int i, int HSourceIDCol, int HSourceNumberCol, int HSourceNameCol)
         {
-            ClsIF_Source_View oClass = new ClsIF_Source_View();
+            DAL.ClsIF_Source_View oClass = new DAL.ClsIF_Source_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -287,7 +288,7 @@ namespace BLL
 
         public static void SetTextByDept(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Department_View oClass = new ClsIF_Department_View();
+            DAL.ClsIF_Department_View oClass = new DAL.ClsIF_Department_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -310,7 +311,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByDept(System.Windows.Forms.TextBox txt, string sWhere)
         {
-            ClsIF_Department_View oClass = new ClsIF_Department_View();
+            DAL.ClsIF_Department_View oClass = new DAL.ClsIF_Department_View();
             //刷新按钮或空格
             if (oClass.RefreshView(sWhere))
             {
@@ -329,7 +330,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByDept(System.Windows.Forms.DataGridView grdMain, int i, int HDeptIDCol, int HDeptNumberCol, int HDeptNameCol)
         {
-            ClsIF_Department_View oClass = new ClsIF_Department_View();
+            DAL.ClsIF_Department_View oClass = new DAL.ClsIF_Department_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -361,7 +362,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByEmp(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Employee_View oClass = new ClsIF_Employee_View();
+            DAL.ClsIF_Employee_View oClass = new DAL.ClsIF_Employee_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -376,7 +377,7 @@ namespace BLL
 
         public static void SetGridByEmp(System.Windows.Forms.DataGridView grdMain, int i, int HEmpIDCol, int HEmpNumberCol, int HEmpNameCol)
         {
-            ClsIF_Employee_View oClass = new ClsIF_Employee_View();
+            DAL.ClsIF_Employee_View oClass = new DAL.ClsIF_Employee_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -406,7 +407,7 @@ namespace BLL
 
         public static void SetTextByProc(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Process_View oClass = new ClsIF_Process_View();
+            DAL.ClsIF_Process_View oClass = new DAL.ClsIF_Process_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -429,7 +430,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByProc(System.Windows.Forms.TextBox txt, System.Windows.Forms.TextBox txt2)
         {
-            ClsIF_Process_View oClass = new ClsIF_Process_View();
+            DAL.ClsIF_Process_View oClass = new DAL.ClsIF_Process_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -450,7 +451,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByProc(System.Windows.Forms.DataGridView grdMain, int i, int HProcIDCol, int HProcNumberCol, int HProcNameCol)
         {
-            ClsIF_Process_View oClass = new ClsIF_Process_View();
+            DAL.ClsIF_Process_View oClass = new DAL.ClsIF_Process_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -481,7 +482,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByCus(System.Windows.Forms.DataGridView grdMain, int i, int HCusIDCol, int HCusNumberCol, int HCusNameCol)
         {
-            ClsIF_Customer_View oClass = new ClsIF_Customer_View();
+            DAL.ClsIF_Customer_View oClass = new DAL.ClsIF_Customer_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -512,7 +513,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByMater(System.Windows.Forms.TextBox txt, bool backNumber)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -531,7 +532,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByMater(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -550,7 +551,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByMater(System.Windows.Forms.TextBox txt, System.Windows.Forms.TextBox txt2, System.Windows.Forms.TextBox txt3)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -579,7 +580,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByMater(string sWhere, System.Windows.Forms.TextBox txt, System.Windows.Forms.TextBox txt2, System.Windows.Forms.TextBox txt3)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshViewForBig(sWhere))
             {
@@ -609,7 +610,7 @@ namespace BLL
         public static void SetTextByMater(System.Windows.Forms.TextBox txtNumber, System.Windows.Forms.TextBox txtName, System.Windows.Forms.TextBox txtModel,
             System.Windows.Forms.TextBox txtUnit)
         {
-            ClsIF_Material_View oClassMater = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClassMater = new DAL.ClsIF_Material_View();
             ClsIF_Unit_View oClassUnit = new ClsIF_Unit_View();
             //刷新按钮或空格
             if (oClassMater.RefreshView())
@@ -662,7 +663,7 @@ namespace BLL
         public static void SetGridByMater(System.Windows.Forms.DataGridView grdMain, int i, int HMaterIDCol,
             int HMaterNumberCol, int HMaterNameCol, int HMaterModelCol, int HUnitIDCol, int HUnitNumberCol, int HUnitNameCol)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -709,7 +710,7 @@ namespace BLL
         public static void SetGridByMater(System.Windows.Forms.DataGridView grdMain, string sWhere, int i, int HMaterIDCol,
             int HMaterNumberCol, int HMaterNameCol, int HMaterModelCol, int HUnitIDCol, int HUnitNumberCol, int HUnitNameCol)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshViewForBig(sWhere))
             {
@@ -754,7 +755,7 @@ namespace BLL
         public static void SetGridByMater(System.Windows.Forms.DataGridView grdMain, int i, int HMaterIDCol,
             int HMaterNumberCol, int HMaterNameCol, int HMaterModelCol)
         {
-            ClsIF_Material_View oClass = new ClsIF_Material_View();
+            DAL.ClsIF_Material_View oClass = new DAL.ClsIF_Material_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -787,7 +788,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByGroup(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Group_View oClass = new ClsIF_Group_View();
+            DAL.ClsIF_Group_View oClass = new DAL.ClsIF_Group_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -806,7 +807,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByGroup(System.Windows.Forms.DataGridView grdMain, int i, int HGroupIDCol, int HGroupNumberCol, int HGroupNameCol)
         {
-            ClsIF_Group_View oClass = new ClsIF_Group_View();
+            DAL.ClsIF_Group_View oClass = new DAL.ClsIF_Group_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -886,7 +887,7 @@ namespace BLL
 
         public static void SetTextByWarehouse(System.Windows.Forms.TextBox txt)
         {
-            ClsIF_Warehouse_View oClass = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View oClass = new DAL.ClsIF_Warehouse_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -910,7 +911,7 @@ namespace BLL
         /// </summary>
         public static void SetTextByWarehouse(System.Windows.Forms.TextBox txt, string sWhere)
         {
-            ClsIF_Warehouse_View oClass = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View oClass = new DAL.ClsIF_Warehouse_View();
             //刷新按钮或空格
             if (oClass.RefreshView(sWhere))
             {
@@ -930,7 +931,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByWarehouse(System.Windows.Forms.DataGridView grdMain, int i, int HWhIDCol, int HWhNumberCol, int HWhNameCol)
         {
-            ClsIF_Warehouse_View oClass = new ClsIF_Warehouse_View();
+            DAL.ClsIF_Warehouse_View oClass = new DAL.ClsIF_Warehouse_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -979,7 +980,7 @@ namespace BLL
         /// </summary>
         public static void SetGridByStockPlaceByWh(System.Windows.Forms.DataGridView grdMain, int i, int HWhIDCol, int HStockPlaceIDCol, int HStockPlaceNumberCol, int HStockPlaceNameCol)
         {
-            ClsIF_StockPlace_View oClass = new ClsIF_StockPlace_View();
+            DAL.ClsIF_StockPlace_View oClass = new DAL.ClsIF_StockPlace_View();
             //刷新按钮或空格
             if (oClass.RefreshView())
             {
@@ -1013,7 +1014,7 @@ namespace BLL
            int HWhIDCol, int HStockPlaceIDCol, int HStockPlaceNumberCol, int HStockPlaceNameCol,
            int HSPGroupIDCol, int HSPGroupNameCol, ref string sBackStr)
         {
-            ClsIF_StockPlace_View oClass = new ClsIF_StockPlace_View();
+            DAL.ClsIF_StockPlace_View oClass = new DAL.ClsIF_StockPlace_View();
             ClsIF_StockPlaceGroup_View oClassSPGroup = new ClsIF_StockPlaceGroup_View();
             // A missing, empty or non-numeric warehouse cell is taken as 0 by ClsPub.isLong, so
             // the pick is refused before any dialog opens. sBackStr is set only on this path, so
