@@ -99,7 +99,49 @@ CREATE TABLE IF NOT EXISTS Gy_BarCodeBill (
   HSourceBillType VARCHAR(20) NOT NULL DEFAULT ''
 );
 
+-- The source bill types a bill type (HNumber) may be made from, per red/blue (ClsPub_BLL.GetBillSource).
+CREATE TABLE IF NOT EXISTS Xt_BillSourceSet (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HNumber VARCHAR(20) NOT NULL DEFAULT '',
+  HRedBlueFlag BOOL NOT NULL DEFAULT 0,
+  HSourceBillType VARCHAR(20) NOT NULL DEFAULT '',
+  HSourceBillTypeName VARCHAR(50) NOT NULL DEFAULT ''
+);
+
+-- Material prices: HSelFlag 0 = purchase price from supplier HSupID, 1 = sales price; valid from
+-- HBeginDate to HEndDate for quantities from HQtyFrom up.
+CREATE TABLE IF NOT EXISTS Gy_MaterPrice (
+  HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
+  HSelFlag BOOL NOT NULL DEFAULT 0,
+  HMaterID BIGINT NOT NULL DEFAULT 0,
+  HSupID BIGINT NOT NULL DEFAULT 0,
+  HBeginDate DATETIME NOT NULL,
+  HEndDate DATETIME NOT NULL,
+  HQtyFrom DECIMAL(18,6) NOT NULL DEFAULT 0,
+  HPrice DECIMAL(18,6) NOT NULL DEFAULT 0
+);
+
 DELIMITER //
+
+-- The price of the latest-starting, largest quantity break that applies, in column 单价.
+CREATE PROCEDURE h_p_Gy_GetMaterPrice(IN HSelFlag BOOL, IN HMaterID BIGINT, IN HSupID BIGINT, IN HDate DATETIME, IN HQty DECIMAL(18,6))
+BEGIN
+  SELECT p.HPrice AS 单价 FROM Gy_MaterPrice p
+  WHERE p.HSelFlag = HSelFlag AND p.HMaterID = HMaterID AND p.HSupID = HSupID
+    AND HDate BETWEEN p.HBeginDate AND p.HEndDate AND p.HQtyFrom <= HQty
+  ORDER BY p.HQtyFrom DESC, p.HBeginDate DESC
+  LIMIT 1;
+END //
+
+CREATE PROCEDURE h_p_Gy_GetMaterProPrice(IN HMaterID BIGINT, IN HSupID BIGINT, IN HDate DATETIME, IN HQty DECIMAL(18,6))
+BEGIN
+  CALL h_p_Gy_GetMaterPrice(0, HMaterID, HSupID, HDate, HQty);
+END //
+
+CREATE PROCEDURE h_p_Gy_GetMaterSelPrice(IN HMaterID BIGINT, IN HSupID BIGINT, IN HDate DATETIME, IN HQty DECIMAL(18,6))
+BEGIN
+  CALL h_p_Gy_GetMaterPrice(1, HMaterID, HSupID, HDate, HQty);
+END //
 
 -- The source bill line of bill HInterID that a scanned barcode belongs to: the first of the bill's
 -- source lines (KF_PonderationBillMain_Temp rows with a source) for the barcode's material.
