@@ -94,5 +94,27 @@ namespace BLL.Tests
                 oCn.RunProc("delete from Gy_Warehouse where HItemID=" + wh);
             }
         }
+
+        [Fact]
+        public void TypeAhead_LoneMatchTakenWithRate_MissClears()
+        {
+            ClsCN oCn = new ClsCN();
+            long cur = ClsIF_ViewsTests.Insert(oCn, "Gy_Currency", "T_bsC", ",HExchangeRate", ",6.5");
+            try
+            {
+                TextBox txt = new TextBox { Text = "T_bsC" }, txtRate = new TextBox();
+                ClsBaseDownSelect_InterFace.SetTextByCurrency(txt, txtRate, 10, 10);
+                Assert.Equal(("名T_bsC", cur.ToString(), 6.5), (txt.Text, txt.Tag, double.Parse(txtRate.Text)));
+
+                DataGridView grd = ClsPub_BLLTests.Grid(1, 1);
+                grd.Rows[0].Cells[0].Value = "9";
+                ClsBaseDownSelect_InterFace.SetGridByStockPlace(grd, "T_bs'无", 0, 0, 10, 10);
+                Assert.Equal(0, grd.Rows[0].Cells[0].Value);
+            }
+            finally
+            {
+                oCn.RunProc("delete from Gy_Currency where HItemID=" + cur);
+            }
+        }
     }
 }

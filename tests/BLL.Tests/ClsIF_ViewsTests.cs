@@ -21,6 +21,7 @@ namespace BLL.Tests
         {
             ClsCN oCn = new ClsCN();
             long id = Insert(oCn, "Gy_Department", "T_if01");
+            long src = Insert(oCn, "Gy_Source", "T_if02");
             try
             {
                 string sErr = "";
@@ -30,6 +31,9 @@ namespace BLL.Tests
                 Model.ClsGy_Department_Model m = v.GetInfoByID(id, ref sErr);
                 Assert.Equal((id, "T_if01", "名T_if01"), (m.HItemID, m.HNumber, m.HName));
                 Assert.Null(v.GetInfoByID(id + 1000000, ref sErr));
+                ClsIF_Source_View vs = new ClsIF_Source_View();
+                Assert.Equal((src, src), (vs.GetInfoByNumber("T_if02", ref sErr).HItemID, vs.GetInfoByName("名T_if02", ref sErr).HItemID));
+                Assert.Null(vs.GetInfoByName("T_if02", ref sErr));
                 Assert.Equal("", sErr);
                 Assert.Null(v.GetList(" and HNoSuchColumn=1", ref sErr));
                 Assert.StartsWith(",", sErr);
@@ -38,6 +42,7 @@ namespace BLL.Tests
             finally
             {
                 oCn.RunProc("delete from Gy_Department where HItemID=" + id);
+                oCn.RunProc("delete from Gy_Source where HItemID=" + src);
             }
         }
 

@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
+using Pub_Class;
 using SQLHelper;
 using Xunit;
 
@@ -121,7 +122,7 @@ namespace BLL.Tests
         }
 
         [Fact]
-        public void StopFlag_RedRowsAndTotalsStrip()
+        public void StopFlagColours_TotalsStrip_PopupPlace()
         {
             DataGridView grd = Grid(3, 2);
             grd.Rows[0].Cells[2].Value = "Y";
@@ -135,6 +136,63 @@ namespace BLL.Tests
             ClsPub_BLL.SetGridsum_NoData(grdSum, grdMain);
             Assert.Equal((1, 3, "合计", ""), (grdSum.Rows.Count, grdSum.ColumnCount, grdSum.Rows[0].Cells[0].Value, grdSum.Rows[0].Cells[2].Value));
             Assert.Equal((false, 77), (grdSum.Columns[1].Visible, grdSum.Columns[2].Width));
+
+            TextBox txt = new TextBox { Text = " ", Tag = "5", Location = new Point(3, 4) };
+            ClsPub_BLL.Sub_ClearText(txt);
+            int x = 0, y = 0;
+            ClsPub_BLL.SetXY(new Form { Location = new Point(100, 200) }, new Panel { Location = new Point(10, 20) }, txt, ref x, ref y);
+            Assert.Equal(("0", 113, 259 + txt.Height), (txt.Tag, x, y));
+        }
+
+        [Fact]
+        public void SelectDate_FillsUnsetKeyedRowsAndTheCurrentRow()
+        {
+            DataGridView grd = Grid(3, 3);
+            grd.Rows[0].Cells[0].Value = 1;
+            grd.Rows[1].Cells[0].Value = 2;
+            grd.Rows[1].Cells[1].Value = "2020-05-05";
+            Ui.Answer(f =>
+            {
+                ((FrmSelectDate)f).MC1.SetDate(new DateTime(2026, 12, 13));
+                ((Button)f.AcceptButton).PerformClick();
+            });
+            ClsPub_BLL.Sub_SelectDate_ALL(grd, 2, 1, 0);
+            Assert.Equal(new object[] { "2026/12/13", "2020-05-05", "2026/12/13" }, grd.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[1].Value));
+
+            ClsPub_BLL.SetGridDateTime(new DateTime(2026, 1, 1, 8, 30, 0), new DateTime(2026, 1, 1, 17, 0, 0), grd, 0, 1, 2);
+            Assert.Equal(("8:30", "17:00", "2026/12/13"), (grd.Rows[0].Cells[1].Value, grd.Rows[1].Cells[2].Value, grd.Rows[2].Cells[1].Value));
+        }
+
+        [Fact]
+        public void CheckUseStatus_RunsTheProcedureForEachSelectedRow()
+        {
+            ClsCN oCn = new ClsCN();
+            oCn.RunProc("create procedure T_p_CheckUse(IN HInterID BIGINT) BEGIN IF HInterID = 2 THEN SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = '单据已被引用'; END IF; END");
+            try
+            {
+                DataGridView grd = Grid(1, 3);
+                grd.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
+                for (int i = 0; i < 3; i++)
+                {
+                    grd.Rows[i].Cells[0].Value = i + 1;
+                }
+                grd.Rows[0].Selected = true;
+                grd.Rows[2].Selected = true;
+                string sText = null;
+                using (Ui.Answer(f => sText = f.Text))
+                {
+                    ClsPub_BLL.Sub_CheckUseStatus(grd, 0, "T_p_CheckUse");
+                }
+                Assert.Null(sText);
+                grd.Rows[1].Selected = true;
+                Ui.Answer(f => { sText = "shown"; f.DialogResult = DialogResult.OK; });
+                ClsPub_BLL.Sub_CheckUseStatus(grd, 0, "T_p_CheckUse");
+                Assert.Equal(("shown", "单据已被引用"), (sText, ClsPub.sExeReturnInfo));
+            }
+            finally
+            {
+                oCn.RunProc("drop procedure T_p_CheckUse");
+            }
         }
     }
 }
