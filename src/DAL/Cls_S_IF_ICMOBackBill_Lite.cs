@@ -1,0 +1,13 @@
+namespace DAL
+{
+    /// <summary>
+    /// 生产任务单（产品退库单的源单）
+    /// </summary>
+    public class Cls_S_IF_ICMOBackBill_Lite : Cls_S_BillList_Lite
+    {
+        public Cls_S_IF_ICMOBackBill_Lite()
+        {
+            MvarItemKey = "h_v_IF_ICMOBackBillList_Lite";
+        }
+    }
+}
