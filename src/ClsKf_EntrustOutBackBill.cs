@@ -204,7 +204,7 @@ namespace BLL
 
                 string entryinfo = "";
                 // Each row is preceded by " , " except the first. For rows A and B this gives
-                // "{A},  , {B},  ", because every row also ends with a comma of its own.
+                // "{A}   , {B}  ".
                 for (int j = 0; j < myds.Tables[1].Rows.Count; j++)
                 {
                     if (entryinfo != "")
@@ -233,8 +233,8 @@ namespace BLL
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FPOORDERNO"]) + "\",  \"FStockStatusId\":{\"FNumber\":\""
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FStockStatusId"]) + "\"},\"FMtoNo\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FMtoNo"]) + ",\"FGiveAway\":"
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FEntryID"]) + ",\"FNote\":"
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FGiveAway"]) + ",\"FProduceDate\":"
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FGiveAway"]) + ",\"FNote\":"
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FNote"]) + ",\"FProduceDate\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FProduceDate"]) + ", \"FExtAuxUnitId\":{\"FNumber\":\""
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FExtAuxUnitId"]) + "\"},\"FExtAuxUnitQty\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FExtAuxUnitQty"]) + ",\"FCheckInComing\":"
@@ -244,7 +244,7 @@ namespace BLL
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FSampleDamageBaseQty"]) + ", \"FIsReceiveUpdateStock\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FIsReceiveUpdateStock"]) + ",\"FInvoicedJoinQty\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInvoicedJoinQty"]) + ",\"FPriceBaseQty\":"
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FSetPriceUnitID"]) + ",\"FSetPriceUnitID\":{\"FNumber\":\""
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FPriceBaseQty"]) + ",\"FSetPriceUnitID\":{\"FNumber\":\""
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FSetPriceUnitID"]) + "\"},\"FRemainInStockUnitId\":{\"FNumber\":\""
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FRemainInStockUnitId"]) + "\"}, \"FBILLINGCLOSE\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FBILLINGCLOSE"]) + ",\"FRemainInStockQty\":"
@@ -279,13 +279,12 @@ namespace BLL
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FRuleId"]) + "\" ,  \"FInStockEntry_Link_FRuleId\":\""
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FRuleId"]) + "\" ,  \"FInStockEntry_Link_FSBillId\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSBillId"]) + " ,  \"FInStockEntry_Link_FSId\":"
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSId"]) + "  } ] },  ";
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSId"]) + "  } ] }  ";
 
                 }
 
 
-                // This closes the entry array, the Model object and the outer object. It is
-                // appended after the trailing comma left by the last row.
+                // This closes the entry array, the Model object and the outer object.
                 string haddressinfo = "  ]  }}";
 
                 string cConnet = cmainconn + entryinfo + haddressinfo;
