@@ -63,36 +63,38 @@ namespace BLL.Tests
                 }
                 oCn.RunProc("insert into Kf_ChangeBoxBillMain (HInterID,HBillNo) values (" + iID + ",'LST" + iID + "')");
                 string sErr = "";
-                Dictionary<string, Func<string, DataSet>> oLists = new Dictionary<string, Func<string, DataSet>>
+                // Each list with the bill type of its rows ("" for the box conversion bills of this program).
+                string[] sListTypes = { "1102", "1103", "1103", "1103", "1102", "1104", "1210", "1104", "1105", "1211", "1105", "3711", "1204", "3711", "1202", "3710", "" };
+                Func<string, DataSet>[] oLists =
                 {
-                    { "1102", w => new ClsKf_POStockInBill().GetCg_POOrderBillList(w, ref sErr) },
-                    { "1103", w => new ClsKf_POStockInBill().GetCg_POInStockBillList(w, ref sErr) },
-                    { "1103 ", w => new ClsKf_POStockInBackBill().GetKf_POStockInBillList(w, ref sErr) },
-                    { "1103  ", w => new ClsKf_POStockInBackBill().GetCg_POInStockBackBillList(w, ref sErr) },
-                    { "1102 ", w => new ClsKf_POStockInBackBill().GetCg_POOrderBackBillList(w, ref sErr) },
-                    { "1104", w => new ClsKf_EntrustInBill().GetWW_WWOrderBillList(w, ref sErr) },
-                    { "1210", w => new ClsKf_EntrustInBackBill().GetKf_EntrustInBillList(w, ref sErr) },
-                    { "1104 ", w => new ClsKf_EntrustInBackBill().GetWW_WWOrderBackBillList(w, ref sErr) },
-                    { "1105", w => new ClsKf_EntrustOutBill().GetWW_WWPPBomList(w, ref sErr) },
-                    { "1211", w => new ClsKf_EntrustOutBackBill().GetKf_EntrustOutBillList(w, ref sErr) },
-                    { "1105 ", w => new ClsKf_EntrustOutBackBill().GetWW_WWPPBomBackList(w, ref sErr) },
-                    { "3711", w => new ClsKf_MateOutBill().GetSc_PPBomBillList(w, ref sErr) },
-                    { "1204", w => new ClsKf_MateOutBackBill().GetKf_MateOutBillList(w, ref sErr) },
-                    { "3711 ", w => new ClsKf_MateOutBackBill().GetSc_PPBomBackBillList(w, ref sErr) },
-                    { "1202", w => new ClsKf_ProductInBackBill().GetKf_ProductInBillList(w, ref sErr) },
-                    { "3710", w => new ClsKf_ProductInBackBill().GetSc_ICMOBackBillList(w, ref sErr) },
-                    { "", w => new ClsKF_ChangeBoxBill().GetKF_ChangeBoxBillList(w, ref sErr) },
+                    w => new ClsKf_POStockInBill().GetCg_POOrderBillList(w, ref sErr),
+                    w => new ClsKf_POStockInBill().GetCg_POInStockBillList(w, ref sErr),
+                    w => new ClsKf_POStockInBackBill().GetKf_POStockInBillList(w, ref sErr),
+                    w => new ClsKf_POStockInBackBill().GetCg_POInStockBackBillList(w, ref sErr),
+                    w => new ClsKf_POStockInBackBill().GetCg_POOrderBackBillList(w, ref sErr),
+                    w => new ClsKf_EntrustInBill().GetWW_WWOrderBillList(w, ref sErr),
+                    w => new ClsKf_EntrustInBackBill().GetKf_EntrustInBillList(w, ref sErr),
+                    w => new ClsKf_EntrustInBackBill().GetWW_WWOrderBackBillList(w, ref sErr),
+                    w => new ClsKf_EntrustOutBill().GetWW_WWPPBomList(w, ref sErr),
+                    w => new ClsKf_EntrustOutBackBill().GetKf_EntrustOutBillList(w, ref sErr),
+                    w => new ClsKf_EntrustOutBackBill().GetWW_WWPPBomBackList(w, ref sErr),
+                    w => new ClsKf_MateOutBill().GetSc_PPBomBillList(w, ref sErr),
+                    w => new ClsKf_MateOutBackBill().GetKf_MateOutBillList(w, ref sErr),
+                    w => new ClsKf_MateOutBackBill().GetSc_PPBomBackBillList(w, ref sErr),
+                    w => new ClsKf_ProductInBackBill().GetKf_ProductInBillList(w, ref sErr),
+                    w => new ClsKf_ProductInBackBill().GetSc_ICMOBackBillList(w, ref sErr),
+                    w => new ClsKF_ChangeBoxBill().GetKF_ChangeBoxBillList(w, ref sErr)
                 };
-                foreach (KeyValuePair<string, Func<string, DataSet>> oList in oLists)
+                for (int i = 0; i < oLists.Length; i++)
                 {
-                    DataTable t = oList.Value(" Where 单据号 like 'LST" + iID + "%'").Tables[0];
-                    Assert.True(t.Rows.Count == 1, oList.Key);
-                    if (oList.Key != "")
+                    DataTable t = oLists[i](" Where 单据号 like 'LST" + iID + "%'").Tables[0];
+                    Assert.True(t.Rows.Count == 1, sListTypes[i]);
+                    if (sListTypes[i] != "")
                     {
-                        Assert.Equal(oList.Key.Trim(), t.Rows[0]["HBillType"]);
+                        Assert.Equal(sListTypes[i], t.Rows[0]["HBillType"]);
                         Assert.Equal(5m, t.Rows[0]["数量"]);
                     }
-                    Assert.Empty(oList.Value(" Where 单据号 = 'none'").Tables[0].Rows);
+                    Assert.Empty(oLists[i](" Where 单据号 = 'none'").Tables[0].Rows);
                 }
                 Assert.Null(new ClsKf_POStockInBill().GetCg_POOrderBillList(" Where nocolumn=1", ref sErr));
                 Assert.StartsWith(",", sErr);
