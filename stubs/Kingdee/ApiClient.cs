@@ -1,8 +1,8 @@
 // Stands in for the cloud ERP's web API client (Kingdee.BOS.WebApi.Client) and the ERP server behind it.
-// Login signs in when the settings are filled in. Execute runs DynamicFormService.Save / Submit / Audit / View:
+// Login signs in when the settings are filled in. Execute runs DynamicFormService.Save / Submit / Audit:
 // Save parses the JSON with Newtonsoft.Json and keeps the bill by form id and Model.FBillNo (status A), Submit
-// moves it to B and Audit to C by number; View gives the kept bill with its DocumentStatus. The bills are kept in
-// memory for the life of the process. Answers are JSON whose ResponseStatus holds IsSuccess and the errors.
+// moves it to B and Audit to C by number. The bills are kept in memory (Bills, by "form id|number") for the
+// life of the process. Answers are JSON whose ResponseStatus holds IsSuccess and the errors.
 using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
@@ -12,7 +12,7 @@ namespace Kingdee.BOS.WebApi.Client
 {
     public class ApiClient
     {
-        private static readonly Dictionary<string, JObject> oBills = new Dictionary<string, JObject>();
+        internal static readonly Dictionary<string, JObject> Bills = new Dictionary<string, JObject>();
         private readonly string sUrl;
         private bool bLogin;
 
@@ -36,7 +36,7 @@ namespace Kingdee.BOS.WebApi.Client
             }
             catch (JsonException e)
             {
-                sAnswer = Answer(false, e.Message, null);
+                sAnswer = Answer(false, e.Message);
             }
             return (T)(object)sAnswer;
         }
@@ -45,9 +45,9 @@ namespace Kingdee.BOS.WebApi.Client
         {
             if (!bLogin)
             {
-                return Answer(false, "未登录", null);
+                return Answer(false, "未登录");
             }
-            lock (oBills)
+            lock (Bills)
             {
                 JObject oBill;
                 switch (sService)
@@ -56,48 +56,41 @@ namespace Kingdee.BOS.WebApi.Client
                         string sNo = (string)oData.SelectToken("Model.FBillNo");
                         if (string.IsNullOrEmpty(sNo))
                         {
-                            return Answer(false, "单据编号不能为空", null);
+                            return Answer(false, "单据编号不能为空");
                         }
                         oData["DocumentStatus"] = "A";
-                        oBills[sFormId + "|" + sNo] = oData;
-                        return Answer(true, sNo, null);
-                    case "View":
-                        return oBills.TryGetValue(sFormId + "|" + (string)oData["Number"], out oBill) ? Answer(true, "", oBill) : Answer(false, "单据不存在", null);
+                        Bills[sFormId + "|" + sNo] = oData;
+                        return Answer(true, sNo);
                     case "Submit":
                     case "Audit":
                         string sFrom = sService == "Submit" ? "A" : "B";
                         foreach (JToken oNo in (JArray)oData["Numbers"])
                         {
-                            if (!oBills.TryGetValue(sFormId + "|" + oNo, out oBill))
+                            if (!Bills.TryGetValue(sFormId + "|" + oNo, out oBill))
                             {
-                                return Answer(false, oNo + " 单据不存在", null);
+                                return Answer(false, oNo + " 单据不存在");
                             }
                             if ((string)oBill["DocumentStatus"] != sFrom)
                             {
-                                return Answer(false, oNo + (sService == "Submit" ? " 单据已提交" : " 单据未提交，不能审核"), null);
+                                return Answer(false, oNo + (sService == "Submit" ? " 单据已提交" : " 单据未提交，不能审核"));
                             }
                         }
                         foreach (JToken oNo in (JArray)oData["Numbers"])
                         {
-                            oBills[sFormId + "|" + oNo]["DocumentStatus"] = sService == "Submit" ? "B" : "C";
+                            Bills[sFormId + "|" + oNo]["DocumentStatus"] = sService == "Submit" ? "B" : "C";
                         }
-                        return Answer(true, "", null);
+                        return Answer(true, "");
                 }
-                return Answer(false, "不支持的服务 " + sService, null);
+                return Answer(false, "不支持的服务 " + sService);
             }
         }
 
-        private static string Answer(bool bOk, string sText, JObject oBill)
+        private static string Answer(bool bOk, string sText)
         {
             JObject oStatus = new JObject(new JProperty("IsSuccess", bOk),
                 new JProperty("Errors", bOk ? new JArray() : new JArray(new JObject(new JProperty("Message", sText)))),
                 new JProperty("SuccessEntitys", bOk && sText != "" ? new JArray(new JObject(new JProperty("Number", sText))) : new JArray()));
-            JObject oResult = new JObject(new JProperty("ResponseStatus", oStatus));
-            if (oBill != null)
-            {
-                oResult["Result"] = oBill;
-            }
-            return new JObject(new JProperty("Result", oResult)).ToString(Formatting.None);
+            return new JObject(new JProperty("Result", new JObject(new JProperty("ResponseStatus", oStatus)))).ToString(Formatting.None);
         }
     }
 }

@@ -175,10 +175,7 @@ namespace BLL.Tests
                     string sErr = "";
                     Assert.True(oKinds[i].Item2(oMain, ref sErr), sErr);
                     Assert.Equal("保存成功！" + oMain.HBillNo, sErr);
-                    ApiClient oClient = new ApiClient("http://127.0.0.1/");
-                    oClient.Login("TEST", "tester", "", 2052);
-                    JObject oBill = (JObject)JObject.Parse(oClient.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.View",
-                        new object[] { oKinds[i].Item3, "{\"Number\":\"" + oMain.HBillNo + "\"}" }))["Result"]["Result"];
+                    JObject oBill = ApiClient.Bills[oKinds[i].Item3 + "|" + oMain.HBillNo];
                     Assert.Equal("C", (string)oBill["DocumentStatus"]);
                     JArray oEntry = (JArray)oBill["Model"][oKinds[i].Item4];
                     Assert.Equal(2, oEntry.Count);
