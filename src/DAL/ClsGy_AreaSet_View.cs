@@ -1,6 +1,3 @@
-using System.Data;
-using SQLHelper;
-
 namespace DAL
 {
     public class ClsGy_AreaSet_View : DBUtility.ClsGy_Base_View<Model.ClsGy_AreaSet_Model>
@@ -14,18 +11,12 @@ namespace DAL
 
         public bool GetInfoByName(string sName)
         {
-            return GetInfoBy("HName", sName);
+            return GetInfoBySql("Select * from Gy_AreaSet Where HName=@p0", sName);
         }
 
         public bool GetInfoByNumber(string sNumber)
         {
-            return GetInfoBy("HNumber", sNumber);
-        }
-
-        private bool GetInfoBy(string sCol, string sValue)
-        {
-            DataSet ds = new ClsCN().RunParamReturn("Select * from Gy_AreaSet Where " + sCol + "=@p0", MvarItemKey, ref Pub_Class.ClsPub.sExeReturnInfo, sValue);
-            return ds != null && ds.Tables[0].Rows.Count > 0 && GetInfo(ds);
+            return GetInfoBySql("Select * from Gy_AreaSet Where HNumber=@p0", sNumber);
         }
     }
 }
