@@ -42,8 +42,8 @@ CREATE TABLE IF NOT EXISTS Xt_BarCodeType (
   BarCodeType VARCHAR(50) NOT NULL DEFAULT ''
 );
 
--- Stock by barcode and location.
-CREATE TABLE IF NOT EXISTS Kf_ICInventory (
+-- Stock by barcode and location (KF_ICInventory holds it by material).
+CREATE TABLE IF NOT EXISTS KF_ICInventory_BarCode (
   HItemID BIGINT AUTO_INCREMENT PRIMARY KEY,
   HBarCode VARCHAR(100) NOT NULL DEFAULT '',
   HMaterID BIGINT NOT NULL DEFAULT 0,
@@ -55,57 +55,28 @@ CREATE TABLE IF NOT EXISTS Kf_ICInventory (
   HQty DECIMAL(18,6) NOT NULL DEFAULT 0
 );
 
--- Source bills read from the ERP interface. HBillType: 3710 production order, 1401 sales order,
--- 1402 delivery notice; HSupID is the customer on sales bills; HQty the order's planned quantity;
--- HXFFlag a production order shipped by the box.
-CREATE TABLE IF NOT EXISTS IF_SourceBillMain (
-  HInterID BIGINT PRIMARY KEY,
-  HBillNo VARCHAR(50) NOT NULL,
-  HBillType VARCHAR(20) NOT NULL,
-  HBillSubType INT NOT NULL DEFAULT 0,
-  HDate DATETIME,
-  HSupID BIGINT NOT NULL DEFAULT 0,
-  HDeptID BIGINT NOT NULL DEFAULT 0,
-  HQty DECIMAL(18,6) NOT NULL DEFAULT 0,
-  HXFFlag BOOL NOT NULL DEFAULT 0
-);
-
-CREATE TABLE IF NOT EXISTS IF_SourceBillSub (
-  HInterID BIGINT NOT NULL,
-  HEntryID BIGINT NOT NULL,
-  HMaterID BIGINT NOT NULL DEFAULT 0,
-  HAuxPropID BIGINT NOT NULL DEFAULT 0,
-  HMTONo VARCHAR(50) NOT NULL DEFAULT '',
-  HBatchNo VARCHAR(50) NOT NULL DEFAULT '',
-  HWhID BIGINT NOT NULL DEFAULT 0,
-  HQty DECIMAL(18,6) NOT NULL DEFAULT 0,
-  PRIMARY KEY (HInterID, HEntryID)
-);
+-- Source bills (10_kf.sql): 1401 销售订单 and 1402 发货通知单 too, whose HSupID is the customer; the order's
+-- planned quantity, a production order shipped by the box, and a line's auxiliary property, plan tracking
+-- number and warehouse.
+ALTER TABLE HXErp_K3.t_SourceBill ADD COLUMN IF NOT EXISTS FQty DECIMAL(18,6) NOT NULL DEFAULT 0, ADD COLUMN IF NOT EXISTS FXFFlag BOOL NOT NULL DEFAULT 0;
+ALTER TABLE HXErp_K3.t_SourceBillEntry ADD COLUMN IF NOT EXISTS FAuxPropID BIGINT NOT NULL DEFAULT 0,
+  ADD COLUMN IF NOT EXISTS FMTONo VARCHAR(50) NOT NULL DEFAULT '', ADD COLUMN IF NOT EXISTS FStockID BIGINT NOT NULL DEFAULT 0;
 
 -- A box on a pallet names its pallet barcode (ClsKF_PonderationBillMain_Temp_Ctl.AddNew_More).
-ALTER TABLE IF EXISTS Gy_BarCodeBill ADD COLUMN IF NOT EXISTS HPackBarCode VARCHAR(100) NOT NULL DEFAULT '';
+ALTER TABLE Gy_BarCodeBill ADD COLUMN IF NOT EXISTS HPackBarCode VARCHAR(100) NOT NULL DEFAULT '';
 
 -- The warehouse that takes downgraded goods (h_p_WMS_GetBillWHID_JDP).
 ALTER TABLE Gy_Warehouse ADD COLUMN IF NOT EXISTS HJDPFlag BOOL NOT NULL DEFAULT 0;
 
-CREATE OR REPLACE VIEW h_v_IF_SourceBillMain AS
-SELECT m.HInterID, m.HBillNo, m.HBillType, m.HBillSubType, m.HDate, m.HSupID, COALESCE(c.HName, s.HName, '') HSupName,
-  m.HDeptID, IFNULL(d.HName, '') HDeptName
-FROM IF_SourceBillMain m
-LEFT JOIN Gy_Customer c ON c.HItemID = m.HSupID AND m.HBillType IN ('1401', '1402')
-LEFT JOIN Gy_Supplier s ON s.HItemID = m.HSupID AND m.HBillType NOT IN ('1401', '1402')
-LEFT JOIN Gy_Department d ON d.HItemID = m.HDeptID;
+CREATE OR REPLACE VIEW h_v_IF_SellBillList_Lite AS
+SELECT v.HInterID, v.HEntryID, v.HBillNo, v.单据号, v.日期, v.HBillType, v.HBillSubType, v.HSupID, IFNULL(c.HName, '') HSupName,
+  IFNULL(c.HName, '') 客户, v.HDeptID, v.HDeptName, v.部门, v.HMaterID, v.物料代码, v.物料名称, v.规格型号, v.数量
+FROM h_v_IF_SourceBillList_Lite v LEFT JOIN Gy_Customer c ON c.HItemID = v.HSupID
+WHERE v.HBillType IN ('1401', '1402');
 
-CREATE OR REPLACE VIEW h_v_IF_SourceBillList AS
-SELECT m.HBillNo 单据号, m.HDate 日期, IFNULL(t.HNumber, '') 物料代码, IFNULL(t.HName, '') 物料名称, s.HQty 数量,
-  m.HInterID hmainid, s.HEntryID hsubid, s.HMaterID, m.HBillNo, m.HBillType, m.HBillSubType, m.HSupID, m.HSupName, m.HDeptID, m.HDeptName
-FROM h_v_IF_SourceBillMain m
-JOIN IF_SourceBillSub s ON s.HInterID = m.HInterID
-LEFT JOIN Gy_Material t ON t.HItemID = s.HMaterID;
-
-CREATE OR REPLACE VIEW h_v_IF_ICMOBillList_Lite AS SELECT * FROM h_v_IF_SourceBillList WHERE HBillType = '3710';
-CREATE OR REPLACE VIEW h_v_IF_SEOrderBillList_Lite AS SELECT * FROM h_v_IF_SourceBillList WHERE HBillType = '1401';
-CREATE OR REPLACE VIEW h_v_IF_SeOutStockBillList_Lite AS SELECT * FROM h_v_IF_SourceBillList WHERE HBillType = '1402';
+CREATE OR REPLACE VIEW h_v_IF_ICMOBillList_Lite AS SELECT * FROM h_v_IF_SourceBillList_Lite WHERE HBillType = '3710';
+CREATE OR REPLACE VIEW h_v_IF_SEOrderBillList_Lite AS SELECT * FROM h_v_IF_SellBillList_Lite WHERE HBillType = '1401';
+CREATE OR REPLACE VIEW h_v_IF_SeOutStockBillList_Lite AS SELECT * FROM h_v_IF_SellBillList_Lite WHERE HBillType = '1402';
 
 CREATE OR REPLACE VIEW h_v_KF_PonderationBillMain_Temp AS
 SELECT t.*, IFNULL(m.HNumber, '') 物料代码, IFNULL(m.HName, '') 物料名称, IFNULL(m.HModel, '') 规格型号,
@@ -115,25 +86,25 @@ LEFT JOIN Gy_Material m ON m.HItemID = t.HMaterID
 LEFT JOIN Gy_Warehouse w ON w.HItemID = t.HWhID
 LEFT JOIN Gy_StockPlace p ON p.HItemID = t.HStockPlaceID;
 
-CREATE OR REPLACE VIEW h_v_KF_ICInventory AS
+CREATE OR REPLACE VIEW h_v_KF_ICInventory_BarCode AS
 SELECT i.HBarCode, i.HMaterID, i.HAuxPropID, i.HBatchNo, i.HMTONo, i.HWHID, i.HSPID, i.HQty,
   IFNULL(m.HNumber, '') 物料代码, IFNULL(m.HName, '') 物料名称, IFNULL(w.HName, '') 仓库, IFNULL(p.HName, '') 仓位
-FROM Kf_ICInventory i
+FROM KF_ICInventory_BarCode i
 LEFT JOIN Gy_Material m ON m.HItemID = i.HMaterID
 LEFT JOIN Gy_Warehouse w ON w.HItemID = i.HWHID
 LEFT JOIN Gy_StockPlace p ON p.HItemID = i.HSPID;
 
 CREATE OR REPLACE VIEW h_v_KF_ICInventoryByBarCode AS
 SELECT HBarCode, HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库, SUM(HQty) HQty
-FROM h_v_KF_ICInventory GROUP BY HBarCode, HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库;
+FROM h_v_KF_ICInventory_BarCode GROUP BY HBarCode, HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库;
 
 CREATE OR REPLACE VIEW h_v_KF_MaterByBarCode AS
 SELECT HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库, SUM(HQty) HQty
-FROM h_v_KF_ICInventory GROUP BY HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库;
+FROM h_v_KF_ICInventory_BarCode GROUP BY HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, 物料代码, 物料名称, 仓库;
 
 CREATE OR REPLACE VIEW h_v_KF_MaterByBarCodeSP AS
 SELECT HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, HSPID, 物料代码, 物料名称, 仓库, 仓位, SUM(HQty) HQty
-FROM h_v_KF_ICInventory GROUP BY HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, HSPID, 物料代码, 物料名称, 仓库, 仓位;
+FROM h_v_KF_ICInventory_BarCode GROUP BY HMaterID, HAuxPropID, HBatchNo, HMTONo, HWHID, HSPID, 物料代码, 物料名称, 仓库, 仓位;
 
 DELIMITER //
 
@@ -164,7 +135,7 @@ BEGIN
   DECLARE vSPID BIGINT DEFAULT pSPID;
   DECLARE vErr VARCHAR(100);
   IF vWHID = 0 THEN
-    SELECT HWHID, HSPID INTO vWHID, vSPID FROM Kf_ICInventory WHERE HBarCode = pBarCode AND HQty > 0 ORDER BY HQty DESC LIMIT 1;
+    SELECT HWHID, HSPID INTO vWHID, vSPID FROM KF_ICInventory_BarCode WHERE HBarCode = pBarCode AND HQty > 0 ORDER BY HQty DESC LIMIT 1;
   END IF;
   IF vWHID = 0 THEN
     SELECT t.HWhID, t.HStockPlaceID INTO vWHID, vSPID FROM KF_PonderationBillMain_Temp t
@@ -189,7 +160,7 @@ BEGIN
   ELSE
     SELECT 0 HBack, '' HRemark, IFNULL(m.HBillType, b.HSourceBillType) HSourceBillType, b.HSourceBillNo,
       IFNULL(m.HSupID, 0) HSupID, IFNULL(m.HSupName, '') HSupName, IFNULL(m.HDeptID, 0) HDeptID, IFNULL(m.HDeptName, '') HDeptName
-    FROM Gy_BarCodeBill b LEFT JOIN h_v_IF_SourceBillMain m ON m.HBillNo = b.HSourceBillNo AND b.HSourceBillNo <> ''
+    FROM Gy_BarCodeBill b LEFT JOIN h_v_IF_SourceBillList_Lite m ON m.HBillNo = b.HSourceBillNo AND b.HSourceBillNo <> ''
     WHERE b.HBarCode = pBarCode LIMIT 1;
   END IF;
 END //
@@ -199,18 +170,18 @@ END //
 CREATE OR REPLACE PROCEDURE h_p_KF_PonderationBillMain_Temp_AddSource(IN pInterID BIGINT, IN pBillNo VARCHAR(50), IN pBillType VARCHAR(20), IN pMaker VARCHAR(50),
   IN pSourceBillNo VARCHAR(50), IN pSourceBillType VARCHAR(20), IN pRedBlueFlag BOOL, IN pPPQty DECIMAL(18,6), IN pPlanMode INT)
 BEGIN
-  IF NOT EXISTS (SELECT 1 FROM IF_SourceBillMain WHERE HBillNo = pSourceBillNo AND HBillType = pSourceBillType) THEN
+  IF NOT EXISTS (SELECT 1 FROM HXErp_K3.t_SourceBill WHERE FBillNo = pSourceBillNo AND HBillType = pSourceBillType) THEN
     SIGNAL SQLSTATE '45000' SET MESSAGE_TEXT = '源单不存在！';
   END IF;
   INSERT INTO KF_PonderationBillMain_Temp (HInterID, HBillNo, HBillType, HMaker, HMaterID, HAuxPropID, HQtyMust, HBatchNo, HMTONo, HWhID,
     HSourceInterID, HSourceEntryID, HSourceBillNo, HSourceBillType, HRedBlueFlag)
-  SELECT pInterID, pBillNo, pBillType, pMaker, s.HMaterID, s.HAuxPropID,
-    IF(pPlanMode = 1 AND m.HQty <> 0, s.HQty * pPPQty / m.HQty, s.HQty), s.HBatchNo, s.HMTONo, s.HWhID,
-    m.HInterID, s.HEntryID, m.HBillNo, m.HBillType, pRedBlueFlag
-  FROM IF_SourceBillMain m JOIN IF_SourceBillSub s ON s.HInterID = m.HInterID
-  WHERE m.HBillNo = pSourceBillNo AND m.HBillType = pSourceBillType
+  SELECT pInterID, pBillNo, pBillType, pMaker, s.FItemID, s.FAuxPropID,
+    IF(pPlanMode = 1 AND m.FQty <> 0, s.FQty * pPPQty / m.FQty, s.FQty), '', s.FMTONo, s.FStockID,
+    m.FInterID, s.FEntryID, m.FBillNo, m.HBillType, pRedBlueFlag
+  FROM HXErp_K3.t_SourceBill m JOIN HXErp_K3.t_SourceBillEntry s ON s.FInterID = m.FInterID
+  WHERE m.FBillNo = pSourceBillNo AND m.HBillType = pSourceBillType
     AND NOT EXISTS (SELECT 1 FROM KF_PonderationBillMain_Temp t WHERE t.HInterID = pInterID AND t.HBillType = pBillType
-      AND t.HBarCode = '' AND t.HSourceInterID = m.HInterID AND t.HSourceEntryID = s.HEntryID);
+      AND t.HBarCode = '' AND t.HSourceInterID = m.FInterID AND t.HSourceEntryID = s.FEntryID);
 END //
 
 -- Without scanning: the material's barcode (not a unique or pallet one) takes what the bill's source
@@ -253,10 +224,10 @@ END //
 -- The box-shipped production orders of the barcode's material.
 CREATE OR REPLACE PROCEDURE h_p_WMS_GetICMOBillandHMaterID_XF(IN pBarCode VARCHAR(100))
 BEGIN
-  SELECT m.HInterID, s.HEntryID, m.HBillNo, s.HMaterID, s.HWhID
-  FROM IF_SourceBillMain m JOIN IF_SourceBillSub s ON s.HInterID = m.HInterID
-  JOIN Gy_BarCodeBill b ON b.HBarCode = pBarCode AND b.HMaterID = s.HMaterID
-  WHERE m.HBillType = '3710' AND m.HXFFlag = 1;
+  SELECT m.FInterID HInterID, s.FEntryID HEntryID, m.FBillNo HBillNo, s.FItemID HMaterID, s.FStockID HWhID
+  FROM HXErp_K3.t_SourceBill m JOIN HXErp_K3.t_SourceBillEntry s ON s.FInterID = m.FInterID
+  JOIN Gy_BarCodeBill b ON b.HBarCode = pBarCode AND b.HMaterID = s.FItemID
+  WHERE m.HBillType = '3710' AND m.FXFFlag = 1;
 END //
 
 -- Sales-out scan: the barcode joins the bill's source line of its material (its whole quantity, from
@@ -278,7 +249,7 @@ BEGIN
       ORDER BY t.HItemID LIMIT 1);
     IF vItemID IS NULL THEN
       SET vErr = IF(pSameMater, '条码物料不在源单中！', '没有源单，请先扫描源单！');
-    ELSEIF NOT vRed AND (SELECT HQty FROM Gy_BarCodeBill WHERE HBarCode = pBarCode) > (SELECT IFNULL(SUM(HQty), 0) FROM Kf_ICInventory
+    ELSEIF NOT vRed AND (SELECT HQty FROM Gy_BarCodeBill WHERE HBarCode = pBarCode) > (SELECT IFNULL(SUM(HQty), 0) FROM KF_ICInventory_BarCode
       WHERE HBarCode = pBarCode AND HWHID = pWHID AND (pSPID = 0 OR HSPID = pSPID)) THEN
       SET vErr = '库存不足！';
     ELSE
@@ -330,7 +301,7 @@ BEGIN
     FROM Gy_BarCodeBill b JOIN KF_PonderationBillMain_Temp t ON t.HItemID = vItemID WHERE b.HBarCode = pBarCode;
     SELECT 0 HBack, '' HRemark, t.HSourceBillNo, t.HSourceBillType, IFNULL(m.HSupID, 0) HSupID, IFNULL(m.HSupName, '') HSupName,
       IFNULL(m.HDeptID, 0) HDeptID, IFNULL(m.HDeptName, '') HDeptName
-    FROM KF_PonderationBillMain_Temp t LEFT JOIN h_v_IF_SourceBillMain m ON m.HInterID = t.HSourceInterID WHERE t.HItemID = vItemID;
+    FROM KF_PonderationBillMain_Temp t LEFT JOIN h_v_IF_SellBillList_Lite m ON m.HInterID = t.HSourceInterID WHERE t.HItemID = vItemID LIMIT 1;
   END IF;
 END //
 
@@ -339,7 +310,7 @@ END //
 CREATE OR REPLACE PROCEDURE h_p_IF_MulSourceBill_Add_SellOut(IN pInterID BIGINT, IN pBillNo VARCHAR(50), IN pBillType VARCHAR(20), IN pSourceBillNo VARCHAR(50),
   IN pSourceBillType VARCHAR(20), IN pRedBlueFlag VARCHAR(10))
 BEGIN
-  DECLARE vSourceID BIGINT DEFAULT (SELECT HInterID FROM IF_SourceBillMain WHERE HBillNo = pSourceBillNo AND HBillType = pSourceBillType LIMIT 1);
+  DECLARE vSourceID BIGINT DEFAULT (SELECT FInterID FROM HXErp_K3.t_SourceBill WHERE FBillNo = pSourceBillNo AND HBillType = pSourceBillType LIMIT 1);
   DECLARE vHad BOOL DEFAULT EXISTS (SELECT 1 FROM KF_PonderationBillMain_Temp WHERE HInterID = pInterID AND HBillType = pBillType AND HSourceInterID = vSourceID);
   IF vSourceID IS NOT NULL AND NOT vHad THEN
     CALL h_p_KF_PonderationBillMain_Temp_AddSource(pInterID, pBillNo, pBillType, '', pSourceBillNo, pSourceBillType, pRedBlueFlag = '红字', 0, 0);
@@ -351,7 +322,7 @@ BEGIN
     SELECT 1 HBack, '该源单已扫描！' HRemark;
   ELSE
     SELECT 0 HBack, '' HRemark, HBillNo HSourceBillNo, HBillType HSourceBillType, HSupID, HSupName, HDeptID, HDeptName
-    FROM h_v_IF_SourceBillMain WHERE HInterID = vSourceID;
+    FROM h_v_IF_SellBillList_Lite WHERE HInterID = vSourceID LIMIT 1;
   END IF;
 END //
 

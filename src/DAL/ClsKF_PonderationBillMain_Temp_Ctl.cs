@@ -89,7 +89,7 @@ namespace DAL
         /// </summary>
         public bool IsBarCode(string sBarCode, string sBillType, bool sRedBlueFlag, ref double sQty, ref string sErrMsg)
         {
-            DataSet ds = Get("Select ifnull(sum(HQty),0),(Select count(*) from Gy_BarCodeBill Where HBarCode=@p0 and HBarCodeType='唯一条码') from Kf_ICInventory Where HBarCode=@p0", ref sErrMsg, sBarCode);
+            DataSet ds = Get("Select ifnull(sum(HQty),0),(Select count(*) from Gy_BarCodeBill Where HBarCode=@p0 and HBarCodeType='唯一条码') from KF_ICInventory_BarCode Where HBarCode=@p0", ref sErrMsg, sBarCode);
             if (ds == null)
             {
                 return false;
@@ -175,7 +175,7 @@ namespace DAL
         public bool AddNew_CheckStock(long HInterID, string HBillNo, string sBillType, long HWHID, long HSPID, ref string sErrMsg)
         {
             return Run("insert into KF_PonderationBillMain_Temp (HInterID,HBillNo,HBillType,HMaterID,HAuxPropID,HQtyMust,HBarCode,HBatchNo,HMTONo,HWhID,HStockPlaceID)"
-                + " select @p0,@p1,@p2,HMaterID,HAuxPropID,HQty,HBarCode,HBatchNo,HMTONo,HWHID,HSPID from Kf_ICInventory i Where HWHID=@p3 and (@p4=0 or HSPID=@p4) and HQty>0"
+                + " select @p0,@p1,@p2,HMaterID,HAuxPropID,HQty,HBarCode,HBatchNo,HMTONo,HWHID,HSPID from KF_ICInventory_BarCode i Where HWHID=@p3 and (@p4=0 or HSPID=@p4) and HQty>0"
                 + " and not exists (Select 1 from KF_PonderationBillMain_Temp t Where t.HInterID=@p0 and t.HBillType=@p2 and t.HBarCode=i.HBarCode)", ref sErrMsg,
                 HInterID, HBillNo, sBillType, HWHID, HSPID);
         }

@@ -25,7 +25,7 @@ namespace DAL
         /// </summary>
         public DataSet Get_ICInventoryByBarCodeList(string sBarCode, long HWHID, long HSPID, string sWhere)
         {
-            return Get("Select * from h_v_KF_ICInventory Where HBarCode=@p0 and (@p1=0 or HWHID=@p1) and (@p2=0 or HSPID=@p2) " + sWhere, sBarCode, HWHID, HSPID);
+            return Get("Select * from h_v_KF_ICInventory_BarCode Where HBarCode=@p0 and (@p1=0 or HWHID=@p1) and (@p2=0 or HSPID=@p2) " + sWhere, sBarCode, HWHID, HSPID);
         }
 
         /// <summary>
@@ -33,7 +33,7 @@ namespace DAL
         /// </summary>
         public DataSet Get_ICInventoryByMaterID(long HMaterID, long HWhID, string sWhere)
         {
-            return Get("Select * from h_v_KF_ICInventory Where HMaterID=@p0 and (@p1=0 or HWHID=@p1) and HQty>0 " + sWhere, HMaterID, HWhID);
+            return Get("Select * from h_v_KF_ICInventory_BarCode Where HMaterID=@p0 and (@p1=0 or HWHID=@p1) and HQty>0 " + sWhere, HMaterID, HWhID);
         }
 
         public DataSet GetICInventoryByBarCode_View(string sWhere)
@@ -48,7 +48,7 @@ namespace DAL
 
         public DataSet GetICInventoryByBarCodeSP_View(string sWhere)
         {
-            return Get("Select * from h_v_KF_ICInventory Where 1=1 " + sWhere);
+            return Get("Select * from h_v_KF_ICInventory_BarCode Where 1=1 " + sWhere);
         }
 
         public DataSet GetMaterByBarCodeSP_View(string sWhere)
@@ -130,7 +130,7 @@ namespace DAL
         /// </summary>
         public bool CheckQtyByBarCode(string sBarCode, long HWHID, long HSPID, long HAuxPropID, string sBatchNo, string HMTONo, double sQty, ref double sRelQty)
         {
-            DataSet ds = Get("Select ifnull(sum(HQty),0) from Kf_ICInventory Where HBarCode=@p0 and HWHID=@p1 and (@p2=0 or HSPID=@p2) and HAuxPropID=@p3 and HBatchNo=@p4 and HMTONo=@p5",
+            DataSet ds = Get("Select ifnull(sum(HQty),0) from KF_ICInventory_BarCode Where HBarCode=@p0 and HWHID=@p1 and (@p2=0 or HSPID=@p2) and HAuxPropID=@p3 and HBatchNo=@p4 and HMTONo=@p5",
                 sBarCode, HWHID, HSPID, HAuxPropID, sBatchNo, HMTONo);
             sRelQty = Pub_Class.ClsPub.isDoule(ds.Tables[0].Rows[0][0]);
             return sQty <= sRelQty;
@@ -143,7 +143,7 @@ namespace DAL
         public bool CheckQtyByBarCode(long HInterID, string sBillType, string sBarCode, ref long HWHID, ref long HSPID, double sQty, ref double sRelQty)
         {
             DataSet ds = Get("Select HWHID,HSPID,HQty-ifnull((Select sum(t.HQty) from KF_PonderationBillMain_Temp t Where t.HInterID=@p0 and t.HBillType=@p1"
-                + " and t.HBarCode=i.HBarCode and t.HWhID=i.HWHID and t.HStockPlaceID=i.HSPID),0) HQty from Kf_ICInventory i"
+                + " and t.HBarCode=i.HBarCode and t.HWhID=i.HWHID and t.HStockPlaceID=i.HSPID),0) HQty from KF_ICInventory_BarCode i"
                 + " Where HBarCode=@p2 and (@p3=0 or HWHID=@p3) and (@p4=0 or HSPID=@p4) and HQty>0 order by HQty desc", HInterID, sBillType, sBarCode, HWHID, HSPID);
             if (ds.Tables[0].Rows.Count == 0)
             {
