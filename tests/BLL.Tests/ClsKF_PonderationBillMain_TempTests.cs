@@ -168,6 +168,28 @@ namespace BLL.Tests
         }
 
         [Fact]
+        public void MulSource_BoxShippedAndDowngradedGoods()
+        {
+            using (ScanData d = new ScanData())
+            {
+                d.Param("WMS_OneKeyMode", "N");
+                d.Sql("update HXErp_K3.t_SourceBill set FXFFlag=1 where FInterID={Id}");
+                d.Sql("update Gy_Warehouse set HJDPFlag=1 where HItemID={Id}+1");
+                d.Sql("update Gy_BarCodeBill set HSourceBillType='3710' where HBarCode in ('QM{Id}A','QM{Id}H')");
+                string e = "";
+                Model.ClsKf_ICStockBill_WMS m = o.get_CheckTypeByBarCode_MulSource(d.Code("A"), d.Bill, "1202", "IN1", "张三", 0, 0, 0, false, "3710", 0, true, false, ref e);
+                Assert.Equal(new object[] { d.Wh, "甲仓" }, new object[] { m.HWhID, m.HWhName });
+                DataRow r = d.Rows(d.Bill)[0];
+                Assert.Equal(new object[] { d.Code("A") + "-XF", d.Icmo, 1L, 5.0 }, new object[] { r["HBarCode"], r["HSourceBillNo"], (long)r["HSourceEntryID"], Dbl(r["HQty"]) });
+
+                m = o.get_CheckTypeByBarCode_MulSource(d.Code("H"), d.Bill, "1202", "IN1", "张三", 0, 0, 0, false, "3710", 0, false, true, ref e);
+                Assert.Equal(new object[] { d.WhSP, "乙仓" }, new object[] { m.HWhID, m.HWhName });
+                Assert.Null(o.get_CheckTypeByBarCode_MulSource(d.Code("B"), d.Bill, "1202", "IN1", "张三", 0, 0, 0, false, "3710", 0, false, true, ref e));
+                Assert.Equal("扫描失败！条码源单信息错误，所扫条码源单类型必须为生产订单！", e);
+            }
+        }
+
+        [Fact]
         public void AddPrepared_PalletAsItsBoxesAndNoBarcodeTwice()
         {
             using (ScanData d = new ScanData())
@@ -208,6 +230,12 @@ namespace BLL.Tests
 
                 Assert.False(o.set_SavePonderationBillMain_Temp_Source_Fast(d.Bill + 2, "IN2", "1202", "NONE" + d.Id, "3710", "蓝字", ref e));
                 Assert.Contains("源单不存在！", e);
+
+                // a box-change bill's scanned barcodes become the new bill's lines
+                d.Sql("insert into KF_PonderationBillMain_Temp (HInterID,HBillNo,HBillType,HBarCode,HMaterID,HQty) values ({Id}+3,'HX1','1299','QM{Id}A',{Id},5)");
+                Assert.True(o.set_SavePonderationBillMain_Temp_Source_Fast_ChangeBox(d.Bill + 4, "IN4", "1202", "HX1", "1299", "蓝字", d.Bill + 3, "HX1", "王五", ref e), e);
+                DataRow r = (DataRow)Assert.Single(d.Rows(d.Bill + 4));
+                Assert.Equal(new object[] { d.Code("A"), 5.0, d.Bill + 3, "HX1", "王五" }, new object[] { r["HBarCode"], Dbl(r["HQty"]), (long)r["HSourceInterID"], r["HSourceBillNo"], r["HMaker"] });
             }
         }
 
