@@ -218,7 +218,8 @@ CREATE PROCEDURE h_p_Kf_GetMateOutBill_CLD(IN pHInterID BIGINT, IN pHBillNo VARC
 -- A return bill for the cloud ERP in the columns the return builders read (ClsKf_EntrustOutBackBill,
 -- ClsKf_POStockInBackBill): the header (table 0) and one line a material, batch, warehouse and source
 -- line (table 1). Columns written unquoted hold JSON literals; supplier and department come from the
--- source bill, the settling organisation from the scanned lines.
+-- source bill, the settling organisation from the scanned lines. FStockId fills both "FStockId":{"FNumber":…}
+-- and the unquoted "FSTOCKID" (a column look-up ignores case), so it is a number: the warehouse id.
 CREATE PROCEDURE h_p_Kf_GetReturnBill_CLD(IN pSrcFormId VARCHAR(50), IN pHInterID BIGINT, IN pHBillNo VARCHAR(50))
 BEGIN
   SELECT CAST(0 AS SIGNED) AS FID, pHBillNo AS FBillNo, DATE_FORMAT(CURDATE(), '%Y-%m-%d') AS FDate,
@@ -240,7 +241,7 @@ BEGIN
   SELECT 'Standard' AS FRowType, ifnull(m.HNumber, '') AS FMaterialId, ifnull(u.HNumber, '') AS FUnitID,
     ifnull(u.HNumber, '') AS FPriceUnitID, ifnull(u.HNumber, '') AS FSetPriceUnitID, ifnull(u.HNumber, '') AS FRemainInStockUnitId,
     SUM(t.HQty) AS FRealQty, SUM(t.HQty) AS FPriceBaseQty, SUM(t.HQty) AS FRMMUSTQTY, SUM(t.HQty) AS FRMREALQTY,
-    t.HBatchNo AS FLot, ifnull(w.HNumber, '') AS FStockId, 'null' AS FSTOCKID, pSrcFormId AS FSRCBILLTYPEID,
+    t.HBatchNo AS FLot, t.HWhID AS FStockId, pSrcFormId AS FSRCBILLTYPEID,
     t.HSourceBillNo AS FSRCBILLNO, t.HSourceBillNo AS FPOORDERNO, t.HSourceEntryID AS fpoorderentryid,
     CONCAT('"', t.HMTONo, '"') AS FMtoNo, t.HSourceInterID AS FInStockEntry_Link_FSBillId, t.HSourceEntryID AS FInStockEntry_Link_FSId,
   '' AS FWWInType, '' AS FMaterialDesc, '' AS FParentMatId, '' AS FTaxCombination, '' AS FRECEIVESTOCKSTATUS,
@@ -257,9 +258,8 @@ BEGIN
   FROM KF_PonderationBillMain_Temp t
   LEFT JOIN Gy_Material m ON m.HItemID = t.HMaterID
   LEFT JOIN Gy_Unit u ON u.HItemID = m.HUnitID
-  LEFT JOIN Gy_Warehouse w ON w.HItemID = t.HWhID
   WHERE t.HInterID = pHInterID AND t.HBillNo = pHBillNo
-  GROUP BY t.HMaterID, m.HNumber, u.HNumber, t.HBatchNo, t.HWhID, w.HNumber, t.HSourceInterID, t.HSourceEntryID, t.HSourceBillNo, t.HMTONo
+  GROUP BY t.HMaterID, m.HNumber, u.HNumber, t.HBatchNo, t.HWhID, t.HSourceInterID, t.HSourceEntryID, t.HSourceBillNo, t.HMTONo
   ORDER BY MIN(t.HItemID);
 END //
 
