@@ -1,10 +1,12 @@
 // Stands in for the cloud ERP's web API client (Kingdee.BOS.WebApi.Client) and the ERP server behind it.
 // Login signs in when the settings are filled in. Execute runs DynamicFormService.Save / Submit / Audit:
-// Save parses the JSON with Newtonsoft.Json and keeps the bill by form id and Model.FBillNo (status A), Submit
-// moves it to B and Audit to C by number. The bills are kept in memory (Bills, by "form id|number") for the
-// life of the process. Answers are JSON whose ResponseStatus holds IsSuccess and the errors.
+// Save parses the JSON with Newtonsoft.Json, refusing the empty values and elements it would let through,
+// and keeps the bill by form id and Model.FBillNo (status A), Submit moves it to B and Audit to C by number.
+// The bills are kept in memory (Bills, by "form id|number") for the life of the process. Answers are JSON
+// whose ResponseStatus holds IsSuccess and the errors.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 
@@ -32,7 +34,9 @@ namespace Kingdee.BOS.WebApi.Client
             string sAnswer;
             try
             {
-                sAnswer = Run(serviceName.Substring(serviceName.LastIndexOf('.') + 1), Convert.ToString(parameters[0]), JObject.Parse(Convert.ToString(parameters[1])));
+                JObject oData = JObject.Parse(Convert.ToString(parameters[1]));
+                sAnswer = oData.Descendants().Any(t => t.Type == JTokenType.Undefined) ? Answer(false, "JSON 缺少值")
+                    : Run(serviceName.Substring(serviceName.LastIndexOf('.') + 1), Convert.ToString(parameters[0]), oData);
             }
             catch (JsonException e)
             {
