@@ -8,8 +8,6 @@ namespace DAL
         public ClsGy_BarCodeBill_View()
         {
             MvarItemKey = "Gy_BarCodeBill";
-            MvarReportTitle = "条码";
-            SQLName = "Select HItemID,HBarCode,HBarCodeType from Gy_BarCodeBill order by HBarCode";
         }
 
         public Model.ClsGy_BarCodeBill_WMS_Model_View omodel_View

@@ -5,7 +5,6 @@ namespace Model
     /// </summary>
     public class ClsGy_BarCodeBill_WMS_Model_View
     {
-        public long HItemID;
         public string HBarCode = "";
         public string HBarCodeType = "";
         public long HMaterID;
@@ -20,6 +19,5 @@ namespace Model
         public long HSourceInterID;
         public long HSourceEntryID;
         public string HSourceBillNo = "";
-        public string HSourceBillType = "";
     }
 }
