@@ -85,22 +85,28 @@ namespace DAL
         }
 
         /// <summary>
-        /// 条码收发前按库存检查：红字（退回，货从库存出）数量不能超过条码库存；蓝字唯一条码已在库存中不能再收
+        /// 出库类单据（保存时检查库存的那些）
+        /// </summary>
+        private static readonly string[] OutBillTypes = { "1204", "1205", "1206", "1211", "1239", "1245", "1248", "1246" };
+
+        /// <summary>
+        /// 条码收发前按库存检查：货从库存出（入库单红字、出库单蓝字）时数量不能超过条码库存；货入库时唯一条码已在库存中不能再收
         /// </summary>
         public bool IsBarCode(string sBarCode, string sBillType, bool sRedBlueFlag, ref double sQty, ref string sErrMsg)
         {
+            bool bOut = (Array.IndexOf(OutBillTypes, sBillType) >= 0) != sRedBlueFlag;
             DataSet ds = Get("Select ifnull(sum(HQty),0),(Select count(*) from Gy_BarCodeBill Where HBarCode=@p0 and HBarCodeType='唯一条码') from KF_ICInventory_BarCode Where HBarCode=@p0", ref sErrMsg, sBarCode);
             if (ds == null)
             {
                 return false;
             }
             double dStock = Pub_Class.ClsPub.isDoule(ds.Tables[0].Rows[0][0]);
-            if (sRedBlueFlag && sQty > dStock)
+            if (bOut && sQty > dStock)
             {
                 sErrMsg = "条码库存不足，库存数量：" + dStock.ToString() + "！";
                 return false;
             }
-            if (!sRedBlueFlag && dStock > 0 && Pub_Class.ClsPub.isLong(ds.Tables[0].Rows[0][1]) > 0)
+            if (!bOut && dStock > 0 && Pub_Class.ClsPub.isLong(ds.Tables[0].Rows[0][1]) > 0)
             {
                 sErrMsg = "条码已在库存中，请勿重复入库！";
                 return false;

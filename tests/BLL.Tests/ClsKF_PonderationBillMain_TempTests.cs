@@ -161,6 +161,8 @@ namespace BLL.Tests
                 d.Sql("insert into KF_ICInventory_BarCode (HBarCode,HMaterID,HWHID,HQty) values ('QM{Id}B',{Id},{Id},2)");
                 Assert.Null(o.get_CheckTypeByBarCode_All(d.Code("B"), d.Bill, "1202", "IN1", "张三", d.Wh, 0, 0, true, true, "", "", 0, "", ref e));
                 Assert.Contains("条码库存不足", e);
+                // a red issue bill brings the goods back in: no stock needed
+                Assert.True(o.get_CheckTypeByBarCode_Out(d.Code("H"), d.Bill + 1, "1204", "OUT1", "张三", d.Wh, 0, 0, true, false, "", "", 0, ref e) != null, e);
                 Assert.Null(o.get_CheckTypeByBarCode_All(d.Code("B"), d.Bill, "1202", "IN1", "张三", d.Wh, d.Sp, 0, false, true, "", "", 0, "", ref e));
                 Assert.Contains("仓位不属于该仓库！", e);
                 Assert.Equal(3, d.Rows(d.Bill).Count);
