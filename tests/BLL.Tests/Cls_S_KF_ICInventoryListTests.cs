@@ -56,7 +56,7 @@ namespace BLL.Tests
                     Assert.False(oDialog.Item1());
                     Assert.Empty(oDialog.Item2);
                 }
-                Ui.Answer(f => { ((KF_ICInventoryList)f).grdMain.Rows[0].Selected = true; f.DialogResult = DialogResult.OK; });
+                Ui.Answer(f => { ((KF_ICInventoryList)f).grdMain.SelectAll(); f.DialogResult = DialogResult.OK; });
                 Assert.True(oIF.Refresh(" and 批次='T_inv_1'"));
                 BillSelect oPick = oIF.oBillSelectColl.Single();
                 Assert.Equal("7 T_MTO 2026-01-02 2027-01-02", oPick.HAuxPropID + " " + oPick.BillNo + " " + oPick.HProduceDate + " " + oPick.HExpiryDate);
