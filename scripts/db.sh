@@ -1,5 +1,6 @@
 #!/bin/bash
-# Starts MariaDB on 127.0.0.1:3306 (data in .db-data) unless it already answers, then reloads db/*.sql.
+# Starts MariaDB on 127.0.0.1:3306 (data in .db-data) unless it already answers, then reloads db/*.sql
+# into fresh databases (with "keep": only when they are not there yet).
 set -e
 repo="$(cd "$(dirname "$0")/.." && pwd)"
 data="$repo/.db-data"
@@ -20,6 +21,10 @@ if ! sql -e 'select 1' >/dev/null 2>&1; then
   sql -e 'select 1' >/dev/null
 fi
 
+# "keep" (the start): databases already loaded stay as they are.
+if [ "${1:-}" = keep ] && sql -e "use HXErp" >/dev/null 2>&1; then
+  exit 0
+fi
 for d in HXErp HX_TELDERIXFile HXErp_K3; do
   sql -e "DROP DATABASE IF EXISTS $d; CREATE DATABASE $d CHARACTER SET utf8mb4 COLLATE utf8mb4_general_ci;"
 done
