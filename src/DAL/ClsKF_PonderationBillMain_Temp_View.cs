@@ -57,7 +57,7 @@ namespace DAL
         }
 
         /// <summary>
-        /// 单据的明细：每行为一个源单行（见 LineWhere），应收发数量与已扫数量
+        /// 单据的明细：每行为一行明细（见 LineWhere），应收发数量与已扫数量；一个源单行分在几行时，其应收发数量只记在第一行
         /// </summary>
         public DataSet GetInfoByID_View(long HInterID, string sBillType, string sWhere)
         {
@@ -67,7 +67,8 @@ namespace DAL
         private static string LinesSql(string sWhere)
         {
             return "Select HInterID,HBillType," + LineCols + ",HSourceBillNo,HSourceBillType,物料代码,物料名称,规格型号,仓库,仓位,"
-                + "max(HQtyMust) 应收发数量,sum(HQty) 实收发数量,sum(HBarCode<>'') 条码数 from h_v_KF_PonderationBillMain_Temp"
+                + "if(row_number() over (partition by HSourceInterID,HSourceEntryID,if(HSourceInterID=0,min(HItemID),0) order by min(HItemID))=1,max(HQtyMust),0) 应收发数量,"
+                + "sum(HQty) 实收发数量,sum(HBarCode<>'') 条码数 from h_v_KF_PonderationBillMain_Temp"
                 + " Where HInterID=@p0 and HBillType=@p1 " + sWhere + " group by " + LineCols + " order by min(HItemID)";
         }
 

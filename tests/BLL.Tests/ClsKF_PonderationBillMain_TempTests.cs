@@ -336,6 +336,18 @@ namespace BLL.Tests
                 t = o.GetKf_PonderationBillMain_TempList("1202", " and HInterID=" + d.Bill, ref e).Tables[0];
                 Assert.Equal(new object[] { "IN1", 7.0 }, new object[] { ((DataRow)Assert.Single(t.Rows))["单据号"], Dbl(t.Rows[0]["数量"]) });
                 Assert.Equal(2, o.GetKf_PonderationBillMain_TempList_ChangeBox("1202", " and HInterID=" + d.Bill, ref e).Tables[0].Rows.Count);
+
+                // lines of 5 and 8, each scanned in batch B7: the plan row and the B7 row of a line count its plan once
+                d.Param("WMS_OneKeyMode", "N");
+                d.Param("WMS_CampanyName", "");
+                d.Sql("update HXErp_K3.t_SourceBillEntry set FQty=if(FEntryID=1,5,8) where FInterID={Id}");
+                d.Sql("update Gy_BarCodeBill set HBatchNo='B7' where HBarCode in ('QM{Id}A','QM{Id}H')");
+                Assert.NotNull(o.get_CheckTypeByBarCode_All(d.Code("A"), d.Bill + 1, "1202", "IN2", "张三", d.Wh, 0, 0, false, false, "", "", 0, "", ref e));
+                Assert.NotNull(o.get_CheckTypeByBarCode_All(d.Code("H"), d.Bill + 1, "1202", "IN2", "张三", d.Wh, 0, 0, false, true, "", "", 0, "", ref e));
+                t = o.GetKf_PonderationBillMain_Temp(d.Bill + 1, "1202", "", ref e).Tables[0];
+                Assert.Equal(new[] { 4.0, 13.0, 8.0 }, new[] { t.Rows.Count, Dbl(t.Compute("sum(应收发数量)", "")), Dbl(t.Compute("sum(实收发数量)", "")) });
+                t = o.GetKf_PonderationBillMain_Temp_Sum(d.Bill + 1, "1202", "", ref e).Tables[0];
+                Assert.Equal(new[] { 5.0, 5.0, 8.0, 3.0 }, new[] { Dbl(t.Rows[0]["应收发数量"]), Dbl(t.Rows[0]["实收发数量"]), Dbl(t.Rows[1]["应收发数量"]), Dbl(t.Rows[1]["实收发数量"]) });
             }
         }
 
