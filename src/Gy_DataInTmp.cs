@@ -19,7 +19,7 @@ namespace BLL
         public string ModRightNameMoney = "_Money";
         public string ModRightNameQty = "_Qty";
         public string ExcelPath;
-        public string sSheetName;
+        public string sSheetName = "";
         ClsGridListSum oSumGrid = new ClsGridListSum();
 
         #region 窗体方法

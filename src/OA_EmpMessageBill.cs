@@ -134,6 +134,8 @@ namespace BLL
         //提示用户是否确认删除，如果确认，状态置为Init，清空已有的数据
         private void Sub_DeleteBill()
         {
+            if (!ClsPub.Security_Log(ModRightNameDelete, 1, true, ClsPub.CurUserName)) return;
+
             if (BillOld.omodel.HChecker != "")
             {
                 MessageBox.Show("此单据已经被审核，不允许删除", "提示");
@@ -145,7 +147,6 @@ namespace BLL
             }
             if (BillOld.DeleteBill(BillOld.omodel.HInterID, ref ClsPub.sExeReturnInfo) == false)
             {
-                BillChange = true;
                 MessageBox.Show("删除失败,原因:" + ClsPub.sExeReturnInfo, "提示");
 
             }
@@ -154,6 +155,7 @@ namespace BLL
                 
                
       
+                BillChange = true;
                 MessageBox.Show("删除成功", "提示");
                 BillOld = new ClsOA_EmpMessageBill();
 
@@ -580,6 +582,7 @@ namespace BLL
         //按当前单据的状态来设置该加载项的控制状态
         public void Sub_OperStatus()
         {
+            Image oldPic = pic1.Image;
             //设置单据的按钮操作
             switch (BillStatus)
             {
@@ -655,6 +658,7 @@ namespace BLL
                         gb.Enabled = false;
                         hf.Enabled = false;
                         pic1.Visible = true;
+                        if (pic1.Image != null) pic1.Image.Dispose();
                         pic1.Image = Image.FromFile(ClsPub.AppPath + "/Pic/Deleted.jpg");
                     }
                     Sub_LrtextStatus(false);
@@ -712,6 +716,8 @@ namespace BLL
                     pic1.Image = null;
                     break;
             }
+            // The picture shown before is released once replaced, so its file is not kept open.
+            if (oldPic != null && oldPic != pic1.Image) oldPic.Dispose();
         }
         
         //显示整张单据

@@ -311,6 +311,11 @@ namespace BLL
                         {
                             Display();
                         }
+                        else
+                        {
+                            oBill.DeleteBill(oBill.HInterID, ref ClsPub.sExeReturnInfo, cn);
+                            MessageBox.Show("上传失败!", "提示");
+                        }
                     }
                     else
                     {

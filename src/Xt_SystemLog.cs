@@ -147,6 +147,7 @@ namespace BLL
         private void cx_Click(object sender, EventArgs e)
         {
 
+            frmCondition.Dispose();
             frmCondition = new DBUtility.frm_B_BillQueryCondition_New();
             frmCondition.Tag = "";
             frmCondition.ViewName = ViewName;

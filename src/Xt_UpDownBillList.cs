@@ -309,10 +309,10 @@ namespace BLL
         /// </summary>
         private void GraphLine()
         {
-            // Rows are shaded from the top down. Row 0 is Lavender, and once a non-zero hmainid
-            // has been read the colour flips on every following row. For example, three rows give
-            // Lavender, White, Lavender. If there is no hmainid column, Fun_GetCol falls back to
-            // column 0.
+            // Rows are shaded from the top down, a bill at a time. Row 0 is Lavender, and once a
+            // non-zero hmainid has been read the colour flips where the hmainid changes. For
+            // example, bills of two, one and two rows give Lavender, Lavender, White, Lavender,
+            // Lavender. If there is no hmainid column, Fun_GetCol falls back to column 0.
             int icol = Fun_GetCol("hmainid");
             int irow = Fun_GetCol("hsubid");
             long lBillid = 0;
@@ -327,7 +327,7 @@ namespace BLL
                     lnum++;
 
                 }
-                else
+                else if (lBillid != ClsPub.isLong(grdMain.Rows[i].Cells[icol].Value))
                 {
                     lBillid = ClsPub.isLong(grdMain.Rows[i].Cells[icol].Value);
                     bIsFirst = !bIsFirst;
@@ -423,6 +423,8 @@ namespace BLL
                 }
 
             }
+            p.Dispose();
+            gg.Dispose();
 
         }
 

@@ -48,6 +48,14 @@ namespace BLL.Tests
             f.Close();
             Assert.Equal(lines.Skip(1), System.IO.File.ReadAllLines(sFile, System.Text.Encoding.GetEncoding("gb2312")));
             System.IO.File.Delete(sFile);
+
+            // A screen that names no sheet refuses the file instead of failing.
+            Gy_DataInTmp g = new Gy_DataInTmp();
+            g.Show();
+            g.ExcelPath = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "DataIn.xls");
+            Ui.Answer(DialogResult.OK);
+            Assert.False(g.OpenExcelData());
+            g.Close();
         }
     }
 }

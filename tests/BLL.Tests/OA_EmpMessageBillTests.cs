@@ -154,6 +154,13 @@ namespace BLL.Tests
             OA_EmpMessageBill frm = Open(id2);
             try
             {
+                // Without the delete right the bill stays.
+                Ui.Answer(DialogResult.OK);
+                Click(frm, "sc");
+                Assert.Equal("OAT-D2", Txt(frm, "txtHBillNo").Text);
+                Assert.Single(Sql("select * from OA_EmpMessageBillMain where HInterID=" + id2).Rows);
+
+                Sql("insert into System_UserRight (Czymc,HRightName) values ('" + sUser + "','OA_EmpMessageBill_Delete')");
                 Ui.Answer(f => { Ui.Answer(DialogResult.OK); f.DialogResult = DialogResult.OK; });
                 Click(frm, "sc");
                 Assert.Equal("OAT-D3", Txt(frm, "txtHBillNo").Text);

@@ -31,6 +31,9 @@ namespace BLL.Tests
             grd.Columns["单据号"].Width = 120; // a width change, as when the user drags it, runs the totals
             Assert.Equal(6.5, Convert.ToDouble(grdSum.Rows[0].Cells[grd.Columns["数量"].Index].Value));
             Assert.Equal("共有 3 条记录", f.Controls.Find("lbljl", true)[0].Text);
+            // Two bills, the rows of one bill shaded alike.
+            Assert.Equal("查询出 2 张单据", f.Controls.Find("lbldj", true)[0].Text);
+            Assert.Equal(new[] { "Lavender", "Lavender", "White" }, grd.Rows.Cast<DataGridViewRow>().Select(r => r.DefaultCellStyle.BackColor.Name).ToArray());
             f.Close();
         }
 
