@@ -999,7 +999,7 @@ namespace BLL
         public static void SetTextByCurrency(TextBox txt, TextBox txt2, int x, int y)
         {
             ClsGy_Currency_View bll = new ClsGy_Currency_View();
-            if (bll.RefreshViewDownMenu(" and ( HName like '%" + SqlText(txt.Text) + "%' or HNumber like '%" + SqlText(txt.Text) + "%'or HExchangeRate like '%" + SqlText(txt2.Text) + "%')", x, y))
+            if (bll.RefreshViewDownMenu(" and ( HName like '%" + SqlText(txt.Text) + "%' or HNumber like '%" + SqlText(txt.Text) + "%'or HExchangeRate like '%" + SqlText(txt.Text) + "%')", x, y))
             {
                 // Besides the name and id in txt, a successful pick also writes the currency's
                 // exchange rate into txt2. On a miss, txt2 is left unchanged.

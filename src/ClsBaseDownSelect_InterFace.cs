@@ -80,9 +80,8 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByCurrency(TextBox txt, TextBox txt2, int x, int y)
     {
         DAL.ClsIF_Currency_View omodel = new DAL.ClsIF_Currency_View();
-        // The exchange-rate condition reads txt2, not txt, so whatever is already in the rate box
-        // also widens the match.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt2.Text) + "%')", x, y);
+        // The typed text is matched against the name, the number and the exchange rate.
+        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt.Text) + "%')", x, y);
         if (pB != false)
         {
             txt.Text = omodel.oModel.HName;

@@ -12,13 +12,9 @@ namespace BLL
     {
         #region  ///  1.  信息窗口
         #region       /// 1.1     子信息窗口
-        /// <summary>
-        /// Despite its name, this method opens the unit group list, the same one used by
-        /// SetTextByUnitGroup.
-        /// </summary>
         public static void SetTextByMaterType(TextBox txt)
         {
-            ClsGy_UnitGroup_View DAL = new ClsGy_UnitGroup_View();
+            ClsGy_MaterType_View DAL = new ClsGy_MaterType_View();
             if (DAL.RefreshView() == true)
             {
                 txt.Text = DAL.oModel.HName;
@@ -385,16 +381,12 @@ namespace BLL
                 txt.Text = "";
             }
         }
-        /// <summary>
-        /// The signature matches the other backNumber overloads, but this one still writes the
-        /// name, not the number.
-        /// </summary>
         public static void SetTextByDept(TextBox txt,bool backNumber)
         {
             ClsGy_Department_View DAL = new ClsGy_Department_View();
             if (DAL.RefreshView() == true)
             {
-                txt.Text = DAL.oModel.HName;
+                txt.Text = DAL.oModel.HNumber;
                 txt.Tag = DAL.oModel.HItemID.ToString();
             }
             else
@@ -1084,6 +1076,7 @@ namespace BLL
             else
             {
                 txt.Text = "";
+                txt.Tag = "0";
             }
         }
 
@@ -1465,13 +1458,14 @@ namespace BLL
 
         #region       /// 1.2     表格内信息窗口
         /// <summary>
-        /// The warehouse column index is taken but never read, so this overload lists every stock
-        /// place whatever warehouse the row has.
+        /// Lists the stock places of the row's warehouse, or every stock place when the row has no
+        /// warehouse yet.
         /// </summary>
         public static void SetGridByStockPlaceByWh(DataGridView grdMain, int i,int HWhIDCol,int HStockPlaceIDCol, int HStockPlaceNumberCol, int HStockPlaceNameCol)
         {
             ClsGy_StockPlace_View DAL = new ClsGy_StockPlace_View();
-            if (DAL.RefreshView() == true)
+            long HWhID = ClsPub.isLong(grdMain.Rows[i].Cells[HWhIDCol].Value);
+            if ((HWhID == 0 ? DAL.RefreshView() : DAL.RefreshViewByWh(HWhID)) == true)
             {
                 if (DAL.GetInfoByID(DAL.oModel.HItemID))
                 {

@@ -32,9 +32,10 @@ namespace BLL
             }
             else
             {
-                // On cancel only Text is cleared and Tag keeps the previous ID, so a caller that
-                // reads Tag after a cancel still gets the earlier selection.
+                // On cancel Tag is reset with Text, so a caller that reads Tag does not get an
+                // earlier selection that is no longer shown.
                 txt.Text = "";
+                txt.Tag = "0";
             }
         }
         //收货类型
@@ -975,14 +976,15 @@ namespace BLL
         }
 
         /// <summary>
-        /// The HWhIDCol argument is not read here. The dialog lists all storage locations, not only
-        /// those of the row's warehouse.
+        /// The dialog lists the storage locations of the row's warehouse, or all of them when the
+        /// row has no warehouse yet.
         /// </summary>
         public static void SetGridByStockPlaceByWh(System.Windows.Forms.DataGridView grdMain, int i, int HWhIDCol, int HStockPlaceIDCol, int HStockPlaceNumberCol, int HStockPlaceNameCol)
         {
             DAL.ClsIF_StockPlace_View oClass = new DAL.ClsIF_StockPlace_View();
+            long HWhID = ClsPub.isLong(grdMain.Rows[i].Cells[HWhIDCol].Value);
             //刷新按钮或空格
-            if (oClass.RefreshView())
+            if (HWhID == 0 ? oClass.RefreshView() : oClass.RefreshViewByWh(HWhID))
             {
                 if (oClass.GetInfoByID(oClass.oModel.HItemID))
                 {

@@ -83,8 +83,8 @@ namespace BLL
                 // never carry over.
                 oBillSelectColl.Clear();
                 // Columns are looked up by header name after the dialog closes. If the grid does
-                // not have one of these columns, indexing a cell throws and the method still
-                // returns true.
+                // not have one of these columns, indexing a cell throws and the method returns
+                // false.
                 int lnghmaterid = oFrm.Fun_GetCol("hmaterid");//物料ID列序
                 int lnghwhid = oFrm.Fun_GetCol("hwhid");//仓库ID列序
                 int lnghspid = oFrm.Fun_GetCol("hspid");//仓位ID列序
@@ -117,11 +117,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Any exception is swallowed and the method returns true with an empty or partial
-                // list, so callers should also check oBillSelectColl.Count.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
 

@@ -118,10 +118,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // On an exception the method still returns true, possibly with a partial list.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -168,10 +168,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // On an exception the method still returns true, possibly with a partial list.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
     }

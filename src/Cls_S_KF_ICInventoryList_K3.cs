@@ -108,10 +108,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // On an exception the method still returns true.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
         /// <summary>
@@ -159,10 +159,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // On an exception the method still returns true.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
     }

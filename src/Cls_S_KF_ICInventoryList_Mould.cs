@@ -112,11 +112,10 @@ namespace BLL
             }
             catch (Exception ex)
             {
-                // Exceptions are swallowed and true is returned, so callers should check the list
-                // count.
+                // An exception gives false, like a cancelled dialog.
                 sReturn = ex.Message;
             }
-            return true;
+            return false;
         }
 
 

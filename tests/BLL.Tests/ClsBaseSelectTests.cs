@@ -13,7 +13,7 @@ namespace BLL.Tests
     /// </summary>
     public class ClsBaseSelectTests
     {
-        private static readonly string[] Tables = { "Gy_Car", "Gy_Currency", "Gy_Material", "Gy_Unit", "Gy_Warehouse", "Gy_StockPlace", "Gy_StockPlaceGroup", "Gy_Department", "Gy_Post", "Gy_AreaSet" };
+        private static readonly string[] Tables = { "Gy_Car", "Gy_Currency", "Gy_Material", "Gy_Unit", "Gy_Warehouse", "Gy_StockPlace", "Gy_StockPlaceGroup", "Gy_Department", "Gy_Post", "Gy_AreaSet", "Gy_MaterType" };
 
         private static void WithRows(Action<ClsCN> test, params string[] sInserts)
         {
@@ -74,8 +74,16 @@ namespace BLL.Tests
                 ClsBaseSelect.SetTextByWarehouse(txt, true);
                 Assert.Equal("T_bsW1", txt.Text);
                 Assert.Equal(ID(oCn, "Gy_Warehouse", "T_bsW1").ToString(), txt.Tag);
+                Pick("T_bs财务部");
+                ClsBaseSelect.SetTextByDept(txt, true);
+                Assert.Equal("T_bsD1", txt.Text);
+                Pick("T_bs原材料");
+                ClsBaseSelect.SetTextByMaterType(txt);
+                Assert.Equal(new[] { "T_bs原材料", ID(oCn, "Gy_MaterType", "T_bsT1").ToString() }, new[] { txt.Text, txt.Tag });
             }, "insert into Gy_Car (HNumber,HName) values ('T_bs1','T_bs甲车'),('T_bs2','T_bs乙车')",
-               "insert into Gy_Warehouse (HNumber,HName) values ('T_bsW1','T_bs一号库')");
+               "insert into Gy_Warehouse (HNumber,HName) values ('T_bsW1','T_bs一号库')",
+               "insert into Gy_Department (HNumber,HName) values ('T_bsD1','T_bs财务部')",
+               "insert into Gy_MaterType (HNumber,HName) values ('T_bsT1','T_bs原材料')");
         }
 
         [Fact]
@@ -117,6 +125,15 @@ namespace BLL.Tests
                 ClsBaseSelect.SetGridByStockPlaceByWh(grd, 0, 0, 1, 2, 3, 4, 5, ref sBack);
                 Assert.Equal(new[] { "T_bsA区" }, sListed);
                 Assert.Equal(new object[] { lWh.ToString(), ID(oCn, "Gy_StockPlace", "T_bsP1").ToString(), "T_bsP1", "T_bsA区", lGroup, "T_bs货架组" }, grd.Rows[0].Cells.Cast<DataGridViewCell>().Select(c => c.Value));
+                sListed = null;
+                Ui.Answer(f =>
+                {
+                    DataGridView g = ((frmBaseView)f).grdMain;
+                    sListed = g.Rows.Cast<DataGridViewRow>().Select(r => r.Cells["HName"].Value.ToString()).Where(s => s.StartsWith("T_bs")).ToArray();
+                    f.DialogResult = DialogResult.OK;
+                });
+                ClsBaseSelect.SetGridByStockPlaceByWh(grd, 0, 0, 1, 2, 3);
+                Assert.Equal(new[] { "T_bsA区" }, sListed);
             }, "insert into Gy_Warehouse (HNumber,HName) values ('T_bsW1','T_bs一号库')",
                "insert into Gy_StockPlaceGroup (HNumber,HName) values ('T_bsG1','T_bs货架组')");
         }

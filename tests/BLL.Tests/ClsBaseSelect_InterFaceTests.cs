@@ -31,6 +31,7 @@ namespace BLL.Tests
             long mater = ClsIF_ViewsTests.Insert(oCn, "Gy_Material", "T_bsM", ",HModel,HUnitID", ",'M8'," + unit);
             long emp = ClsIF_ViewsTests.Insert(oCn, "Gy_Employee", "T_bsE1", ",HGroupID", ",990001");
             long emp2 = ClsIF_ViewsTests.Insert(oCn, "Gy_Employee", "T_bsE2", ",HGroupID", ",990002");
+            long settle = ClsIF_ViewsTests.Insert(oCn, "Gy_SettleStyle", "T_bsSS");
             try
             {
                 TextBox txtNumber = new TextBox(), txtName = new TextBox(), txtModel = new TextBox(), txtUnit = new TextBox();
@@ -51,9 +52,18 @@ namespace BLL.Tests
                 Ui.Answer(DialogResult.Cancel);
                 ClsBaseSelect_InterFace.SetTextByEmp_Group(txtName, 990001);
                 Assert.Equal(("", emp2.ToString()), (txtName.Text, txtName.Tag));
+
+                // A cancelled settlement-type pick clears the ID with the name.
+                Pick("T_bsSS");
+                ClsBaseSelect_InterFace.SetTextBySettleStyle(txtName);
+                Assert.Equal(settle.ToString(), txtName.Tag);
+                Ui.Answer(DialogResult.Cancel);
+                ClsBaseSelect_InterFace.SetTextBySettleStyle(txtName);
+                Assert.Equal(("", "0"), (txtName.Text, txtName.Tag));
             }
             finally
             {
+                oCn.RunProc("delete from Gy_SettleStyle where HItemID=" + settle);
                 oCn.RunProc("delete from Gy_Employee where HItemID in (" + emp + "," + emp2 + ")");
                 oCn.RunProc("delete from Gy_Material where HItemID=" + mater);
                 oCn.RunProc("delete from Gy_Unit where HItemID=" + unit);
@@ -86,6 +96,10 @@ namespace BLL.Tests
                 Ui.Answer(DialogResult.Cancel);
                 ClsBaseSelect_InterFace.SetGridByStockPlaceByWh(grd, 0, 0, 1, 2, 3, 4, 5, ref sBack);
                 Assert.Equal(new object[] { "0", "", "", "0", "" }, Enumerable.Range(1, 5).Select(c => grd.Rows[0].Cells[c].Value));
+
+                Pick("T_bsS1", n => iRows = n);
+                ClsBaseSelect_InterFace.SetGridByStockPlaceByWh(grd, 0, 0, 1, 2, 3);
+                Assert.Equal((1, "T_bsS1"), (iRows, grd.Rows[0].Cells[2].Value));
             }
             finally
             {
