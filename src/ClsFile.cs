@@ -26,10 +26,11 @@ namespace BLL
         /// </summary>
         public bool Insert_File(string table, string fieldName, string sName, long sNo, long sSize, string sPath, ref string sErr)
         {
+            SqlConnection con = null;
             try
             {
                 //把图片的值，写入到数据库里
-                SqlConnection con = new SqlConnection(_sqlConnection);
+                con = new SqlConnection(_sqlConnection);
                 con.Open();
                 byte[] FileByteList = FileToByteArray(sPath);
                 ///参数化传值相对来说，安全，没有恶意字符被注入的风险
@@ -38,13 +39,14 @@ namespace BLL
                 // A null name is sent as DBNull so the parameter still has a value.
                 sqlcom.Parameters.AddWithValue("@Name", (object)sName ?? DBNull.Value);
                 sqlcom.Parameters.AddWithValue("@FileList", FileByteList);
-                // If anything before this throws, the catch returns false and the connection is
-                // left open.
+                // If anything before this throws, the catch closes the connection and returns
+                // false.
                 sqlcom.ExecuteNonQuery();
                 con.Close();
             }
             catch (Exception Exp)
             {
+                if (con != null) con.Close();
                 // The error text goes back through sErr; the caller checks the bool result.
                 sErr = Exp.Message;
                 return false;
@@ -56,10 +58,11 @@ namespace BLL
         /// </summary>
         public bool Insert_File(string table, string fieldName, long HInterID, int HEntryID, string sPath, ref string sErr)
         {
+            SqlConnection con = null;
             try
             {
                 //把图片的值，写入到数据库里
-                SqlConnection con = new SqlConnection(_sqlConnection);
+                con = new SqlConnection(_sqlConnection);
                 con.Open();
                 byte[] FileByteList = FileToByteArray(sPath);
                 ///参数化传值相对来说，安全，没有恶意字符被注入的风险
@@ -73,6 +76,7 @@ namespace BLL
             }
             catch (Exception Exp)
             {
+                if (con != null) con.Close();
                 sErr = Exp.Message;
                 return false;
             }
@@ -116,11 +120,17 @@ namespace BLL
                 // The column must hold binary data; a DBNull value fails this cast.
                 FileData = (byte[])myDataReader[fieldName];//把二进制数据copy到专门放置二进制的变量中
             }
+            // With no row returned there is nothing to write, and no file is made.
+            if (FileData == null)
+            {
+                myDataReader.Close();
+                myConnection.Close();
+                return;
+            }
 
             FileStream fs;
             FileInfo fi = new FileInfo(FileName);
             fs = fi.Open(FileMode.Create, FileAccess.Write);
-            // With no row returned FileData is still null and this write throws.
             fs.Write(FileData, 0, FileData.Length);
             fs.Close();
 

@@ -69,8 +69,7 @@ namespace BLL
             try
             {
                 oCN.BeginTran();
-                // HModel is not updated here, so a changed model is only stored by AddNew.
-                oCN.RunProc("Update Gy_OpenTmp set  HNumber='" + SqlText(oModel.HNumber) + "',HName='" + SqlText(oModel.HName)  + "' where HItemID='" + sItemID.ToString() + "'", ref ClsPub.sExeReturnInfo);
+                oCN.RunProc("Update Gy_OpenTmp set  HNumber='" + SqlText(oModel.HNumber) + "',HModel='" + SqlText(oModel.HModel) + "',HName='" + SqlText(oModel.HName)  + "' where HItemID='" + sItemID.ToString() + "'", ref ClsPub.sExeReturnInfo);
                 oCN.Commit();
                 return true;
             }

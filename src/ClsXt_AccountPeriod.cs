@@ -131,8 +131,8 @@ namespace BLL
 			}
 			catch
 			{
-				// A query failure also returns false, which reads the same as "no duplicate".
-				return false;
+				// A query failure returns true, so a period that could not be checked is not added.
+				return true;
 			}
 		}
 

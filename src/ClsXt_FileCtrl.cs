@@ -109,10 +109,11 @@ namespace BLL {
         /// <param name="sPath"></param>
         /// <returns></returns>
         public bool LoadUpImage(long sHFileID, string sSafeFileName, string sPath) {
+            SqlConnection UpdConn = null;
             try {
-                SqlConnection UpdConn = new SqlConnection(_sqlConnection);
+                UpdConn = new SqlConnection(_sqlConnection);
                 // The connection opens before the file is read. If FileToByteArray throws, the
-                // catch returns false and the connection is never closed.
+                // catch closes it and returns false.
                 UpdConn.Open();
                 byte[] FileList = FileToByteArray(sPath);
                 string sqlcom = @"  INSERT INTO  HX_TELDERIXFile..Gy_SOPFile
@@ -125,6 +126,7 @@ namespace BLL {
                 UpdConn.Close();
             }
             catch (Exception Ex) {
+                if (UpdConn != null) UpdConn.Close();
                 // Any exception is swallowed and the caller gets only false, with no message.
                 return false;
             }
@@ -196,8 +198,9 @@ namespace BLL {
         /// <param name="sUpMan">sUpMan--上传人</param>
         /// <returns></returns>
         public bool LoadUpFile(long iFileID, int iMainType, string sPath, int sSize, string sFileName, string sUpMan) {
+            SqlConnection UpdConn = null;
             try {
-                SqlConnection UpdConn = new SqlConnection(_sqlConnection);
+                UpdConn = new SqlConnection(_sqlConnection);
                 UpdConn.Open();
                 byte[] FileList = FileToByteArray(sPath);
                 string sqlcom = @"  INSERT INTO  OA_Accessories 
@@ -212,6 +215,7 @@ namespace BLL {
                 UpdConn.Close();
             }
             catch (Exception Ex) {
+                if (UpdConn != null) UpdConn.Close();
                 return false;
             }
             return true;
@@ -228,8 +232,9 @@ namespace BLL {
         /// <returns></returns>
         public bool LoadUpFile2(long iFileID, string sPath, int sSize, string sFileName, string sUpMan,
             string ROperator, string LoadDate, int HBillStatus) {
+            SqlConnection UpdConn = null;
             try {
-                SqlConnection UpdConn = new SqlConnection(_sqlConnection);
+                UpdConn = new SqlConnection(_sqlConnection);
                 UpdConn.Open();
                 byte[] FileList = FileToByteArray(sPath);
                 string sqlcom = @"  INSERT INTO  oa_PicBill 
@@ -248,6 +253,7 @@ namespace BLL {
                 UpdConn.Close();
             }
             catch (Exception Ex) {
+                if (UpdConn != null) UpdConn.Close();
                 return false;
             }
             return true;
@@ -321,8 +327,9 @@ namespace BLL {
         ///  <param name="FFileSize">iFileID---为文件编号</param>
         /// <returns></returns>
         public bool LoadUpFile3(Int64 FFileSize, string PicName, string PicType, string PicPath, string LoadDate, string Remark, int ParentID, string sLoadMan) {
+            SqlConnection UpdConn = null;
             try {
-                SqlConnection UpdConn = new SqlConnection(_sqlConnection);
+                UpdConn = new SqlConnection(_sqlConnection);
                 UpdConn.Open();
                 byte[] FileList = FileToByteArray(PicPath);
                 //FFileSize---为文件编号
@@ -343,6 +350,7 @@ namespace BLL {
                 UpdConn.Close();
             }
             catch (Exception Ex) {
+                if (UpdConn != null) UpdConn.Close();
                 return false;
             }
             return true;

@@ -112,8 +112,8 @@ namespace BLL
 		{
 			try
 			{
-				// Compares sjgnbm with the numeric id, not with a gnbm code.
-				DataSet ds = oCN.RunProcReturn("Select id from Xt_Xtgnb Where sjgnbm='" + sItemID.ToString() + "'","Xt_Xtgnb");
+				// A child holds the code (gnbm) of row sItemID in sjgnbm.
+				DataSet ds = oCN.RunProcReturn("Select id from Xt_Xtgnb Where sjgnbm=(Select gnbm from Xt_Xtgnb Where id=" + sItemID.ToString() + ")","Xt_Xtgnb");
 				if( ds.Tables[0].Rows.Count == 0)
 					return false;
 				else

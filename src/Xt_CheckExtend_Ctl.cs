@@ -79,13 +79,14 @@ namespace BLL
                 if (oDL.Tables[0].Rows.Count == 0)
                 {
                     sReturn = "创建审核流失败！";
+                    oCn.RollBack();
                     return false;
                 }
                 else if (Pub_Class.ClsPub.isLong(oDL.Tables[0].Rows[0][0]) != 99)
                 {
-                    // This returns false without calling Commit or RollBack, so the transaction
-                    // stays as BeginTran left it.
+                    // The record is rolled back with its failed approval flow.
                     sReturn = Pub_Class.ClsPub.isStrNull(oDL.Tables[0].Rows[0][1]);
+                    oCn.RollBack();
                     return false;
 
                 }

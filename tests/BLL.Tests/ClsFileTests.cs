@@ -28,6 +28,11 @@ namespace BLL.Tests
                 o.Get_File("select HFile from Gy_SOPFile where HFileID=" + (iKey + 1), "HFile", sOut);
                 Assert.Equal(File.ReadAllBytes(sIn2), File.ReadAllBytes(sOut));
 
+                // With no row nothing is extracted.
+                File.Delete(sOut);
+                o.Get_File("select HFile from Gy_SOPFile where HFileID=-1", "HFile", sOut);
+                Assert.False(File.Exists(sOut));
+
                 Assert.Equal("", sErr);
                 Assert.False(o.Insert_File("Gy_SOPFile", "HNoSuchField", "图.png", iKey, 5, sIn, ref sErr));
                 Assert.NotEqual("", sErr);

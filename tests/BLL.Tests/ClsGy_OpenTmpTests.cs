@@ -28,9 +28,10 @@ namespace BLL.Tests
                 Assert.True(c.HavSameNumber(0, sNo));
                 Assert.False(c.HavSameNumber(id, sNo));
                 c.oModel.HName = "模板二";
+                c.oModel.HModel = "A5";
                 Assert.True(c.ModifyByID(id));
                 Assert.True(v.GetInfoByID(id));
-                Assert.Equal("模板二", v.oModel.HName);
+                Assert.Equal(new[] { "模板二", "A5" }, new[] { v.oModel.HName, v.oModel.HModel });
             }
             finally
             {

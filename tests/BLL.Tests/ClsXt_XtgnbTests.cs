@@ -46,21 +46,23 @@ namespace BLL.Tests
         [Fact]
         public void ParentAndChildCodes_AreFoundThroughTheChildsParentCode()
         {
-            // HavChildCodes matches sjgnbm against the parent's id text, so the parent's code is its id.
-            long idParent = Add("P" + Guid.NewGuid().ToString("N").Substring(0, 12), "上级", "");
+            // A child holds its parent's code in sjgnbm.
+            string sParent = "P" + Guid.NewGuid().ToString("N").Substring(0, 12);
+            long idParent = Add(sParent, "上级", "");
             long idChild = 0;
             string s = "";
             try
             {
-                ClsXt_Xtgnb o = new ClsXt_Xtgnb { gnbm = idParent.ToString(), gnmc = "上级", sjgnbm = "", RightFlag = true };
+                ClsXt_Xtgnb o = new ClsXt_Xtgnb { gnbm = sParent, gnmc = "上级", sjgnbm = "", RightFlag = true };
                 Assert.True(o.ModifyByID(idParent));
                 Assert.False(o.HavChildCodes(idParent));
-                idChild = Add("C" + Guid.NewGuid().ToString("N").Substring(0, 12), "下级", idParent.ToString());
+                idChild = Add("C" + Guid.NewGuid().ToString("N").Substring(0, 12), "下级", sParent);
 
                 Assert.True(o.HavChildCodes(idParent));
+                Assert.False(o.HavChildCodes(idChild));
                 o = new ClsXt_Xtgnb();
-                Assert.False(o.HavParentCode(idParent.ToString(), idParent));
-                Assert.True(o.HavParentCode(idParent.ToString(), idChild));
+                Assert.False(o.HavParentCode(sParent, idParent));
+                Assert.True(o.HavParentCode(sParent, idChild));
                 Assert.Equal(idParent, o.id);
                 Assert.Equal("上级", o.gnmc);
                 Assert.True(o.RightFlag && !o.MenuList);
