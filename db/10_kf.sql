@@ -245,7 +245,7 @@ BEGIN
     t.HSourceBillNo AS FSRCBILLNO, t.HSourceBillNo AS FPOORDERNO, t.HSourceEntryID AS fpoorderentryid,
     CONCAT('"', t.HMTONo, '"') AS FMtoNo, t.HSourceInterID AS FInStockEntry_Link_FSBillId, t.HSourceEntryID AS FInStockEntry_Link_FSId,
   '' AS FWWInType, '' AS FMaterialDesc, '' AS FParentMatId, '' AS FTaxCombination, '' AS FRECEIVESTOCKSTATUS,
-  '' AS FORDERNO, '' AS FExtAuxUnitId, '' AS FBOMId, '' AS FInStockEntry_Link_FRuleId, '0' AS FEntryID,
+  '' AS FORDERNO, '' AS FExtAuxUnitId, '' AS FBOMId, '' AS FInStockEntry_Link_FRuleId, '' AS FInStockEntry_Link_FSTableName, '0' AS FEntryID,
   '0' AS FPrice, '0' AS FDisPriceQty, 'null' AS FStockStatusId, 'false' AS FGiveAway, '""' AS FNote,
   'null' AS FProduceDate, '0' AS FExtAuxUnitQty, 'false' AS FCheckInComing, '""' AS FProjectNo,
   '0' AS FSampleDamageQty, '0' AS FSampleDamageBaseQty, 'false' AS FIsReceiveUpdateStock,

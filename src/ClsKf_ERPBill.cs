@@ -30,7 +30,7 @@ namespace BLL
 
         /// <summary>
         /// 云星空：过程 sProc 返回表头（表0）和明细（表1），每列为单据的一个键（"键.FNumber" 为按编码给出的基础资料，
-        /// 数值列不带引号），明细放在 sEntryKey 下；然后登录，按单号保存、提交、审核
+        /// 数值列不带引号），明细放在 sEntryKey 下；然后登录，按单号保存，保存成功后再提交、审核
         /// </summary>
         internal static bool SaveCLD(string sProc, Model.ClsKf_ICStockBillMain oMain, string sFormId, string sEntryKey, string sBillName, ref string sErrMsg)
         {
@@ -63,9 +63,12 @@ namespace BLL
                     return false;
                 }
                 string sNumbers = "{\"CreateOrgId\":0,\"Numbers\":[\"" + oMain.HBillNo + "\"]}";
-                string sResult = client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Save", new object[] { sFormId, sSave })
-                    + "," + client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Submit", new object[] { sFormId, sNumbers })
-                    + "," + client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Audit", new object[] { sFormId, sNumbers });
+                string sResult = client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Save", new object[] { sFormId, sSave });
+                if (!sResult.Contains("\"IsSuccess\":false"))
+                {
+                    sResult = sResult + "," + client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Submit", new object[] { sFormId, sNumbers })
+                        + "," + client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Audit", new object[] { sFormId, sNumbers });
+                }
                 if (sResult.Contains("\"IsSuccess\":false"))
                 {
                     sErrMsg = "生成" + sBillName + "失败！" + sResult;

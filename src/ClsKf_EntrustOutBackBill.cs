@@ -177,7 +177,7 @@ namespace BLL
                                 + Pub_Class.ClsPub.isStrNull(myds.Tables[0].Rows[0]["FSupplyAddress"]) + "\",\"FSettleId\":{\"FNumber\":\"" 
                                 + Pub_Class.ClsPub.isStrNull(myds.Tables[0].Rows[0]["FSettleId"]) + "\"},\"FChargeId\":{\"FNumber\":\"" 
                                 + Pub_Class.ClsPub.isStrNull(myds.Tables[0].Rows[0]["FChargeId"]) + "\"},\"FOwnerTypeIdHead\":\""
-                                + oMain.HORGANIZATIONSNO.ToString() + "\", \"FOwnerIdHead\":{\"FNumber\":\""
+                                + "BD_OwnerOrg\", \"FOwnerIdHead\":{\"FNumber\":\""
                                 + oMain.HORGANIZATIONSNO.ToString() + "\"},\"FScanPoint\":{\"FNumber\":\"" 
                                 + Pub_Class.ClsPub.isStrNull(myds.Tables[0].Rows[0]["FScanPoint"]) + "\"},\"FConfirmerId\":{\"FUserID\":\""
                                 + Pub_Class.ClsPub.isStrNull(myds.Tables[0].Rows[0]["FConfirmerId"]) + "\"},\"FConfirmDate\":\""
@@ -276,8 +276,8 @@ namespace BLL
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FRMREALQTY"]) + ",\"FIsStock\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FIsStock"]) + ",\"FBeforeDisPriceQty\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FBeforeDisPriceQty"]) + ", \"FInStockEntry_Link\": [ {  \"FInStockEntry_Link_FRuleId\":\""
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FRuleId"]) + "\" ,  \"FInStockEntry_Link_FRuleId\":\""
-                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FRuleId"]) + "\" ,  \"FInStockEntry_Link_FSBillId\":"
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FRuleId"]) + "\" ,  \"FInStockEntry_Link_FSTableName\":\""
+                                            + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSTableName"]) + "\" ,  \"FInStockEntry_Link_FSBillId\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSBillId"]) + " ,  \"FInStockEntry_Link_FSId\":"
                                             + Pub_Class.ClsPub.isStrNull(myds.Tables[1].Rows[j]["FInStockEntry_Link_FSId"]) + "  } ] }  ";
 
@@ -305,11 +305,15 @@ namespace BLL
                 if (loginResult)
                 {
                     #region 生成采购退料单
-                    // Save, Submit and Audit all run every time and their results are checked only
-                    // at the end. So a failed Save still leads to a Submit and an Audit being
-                    // attempted on the same bill number.
+                    // A failed Save stops here, so no Submit or Audit reaches an older bill of the
+                    // same number.
                     var result = client.Execute<string>("Kingdee.BOS.WebApi.ServicesStub.DynamicFormService.Save",
                                     new object[] { "SUB_RETURNMTRL", cConnet });
+                    if (result.ToString().Contains("\"IsSuccess\":false"))
+                    {
+                        sErrMsg = "生成采购退料单失败！" + result.ToString();
+                        return false;
+                    }
                     // Submit and Audit find the document by oMain.HBillNo, not by anything the
                     // Save returned. That number must match the FBillNo sent in the saved model.
                     var res = "{\"CreateOrgId\":0,\"Numbers\":[\"" + oMain.HBillNo + "\"]}";

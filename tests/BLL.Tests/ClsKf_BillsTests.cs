@@ -181,6 +181,15 @@ namespace BLL.Tests
                     Assert.Equal(2, oEntry.Count);
                     Assert.Equal(5m, (decimal)oEntry[0]["FRealQty"]);
                 }
+                // The return bills: an organisation owns them, a line's give-away flag and note sit in their own keys, its link names the source table.
+                foreach (int i in new[] { 5, 6 })
+                {
+                    JObject oModel = (JObject)ApiClient.Bills[oKinds[i].Item3 + "|KFT" + (iID + i)]["Model"];
+                    Assert.Equal("BD_OwnerOrg", (string)oModel["FOwnerTypeIdHead"]);
+                    JToken oLine = oModel["FPURMRBENTRY"][0];
+                    Assert.Equal((false, ""), ((bool)oLine["FGiveAway"], (string)oLine["FNote"]));
+                    Assert.NotNull(oLine["FInStockEntry_Link"][0]["FInStockEntry_Link_FSTableName"]);
+                }
             }
             finally
             {
