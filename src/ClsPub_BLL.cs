@@ -174,6 +174,7 @@ namespace BLL
                 grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionStart.ToShortDateString();
                 grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionEnd.ToShortDateString();
             }
+            frmDate.Dispose();
         }
 
         /// <summary>
@@ -190,6 +191,7 @@ namespace BLL
                 grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionEnd.ToShortDateString();
                 oEdit.Text = frmDate.MC1.SelectionEnd.ToShortDateString();
             }
+            frmDate.Dispose();
 
         }
         /// <summary>
@@ -410,10 +412,11 @@ namespace BLL
 
                     }
                 }
+                // Row iRow is written after the loop, whatever its date.
+                grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionStart.ToShortDateString();
+                grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionEnd.ToShortDateString();
             }
-            // Row iRow is written after the loop and outside the isSelected check.
-            grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionStart.ToShortDateString();
-            grd.Rows[iRow].Cells[HDateCol].Value = frmDate.MC1.SelectionEnd.ToShortDateString();
+            frmDate.Dispose();
         }
         /// <summary>
         /// Asks h_p_Gy_GetMaterProPrice for the unit price by material, supplier, date and
@@ -427,8 +430,7 @@ namespace BLL
                 ClsCN oCN = new ClsCN();
                 DataSet DSPrice;
                 long HMaterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HMaterIDCol].Value);
-                // isLong is used, so the quantity is passed as a whole number.
-                double HQty = ClsPub.isLong(grdMain.Rows[iRow].Cells[HQtyCol].Value);
+                double HQty = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HQtyCol].Value);
                 DSPrice = oCN.RunProcReturn("exec h_p_Gy_GetMaterProPrice " + HMaterID + "," + HSupID + ",'" + HDate.ToShortDateString() + "'," + HQty, "gy_czygl");
 
                 if (DSPrice != null && DSPrice.Tables[0].Rows.Count > 0)
@@ -450,7 +452,7 @@ namespace BLL
                 ClsCN oCN = new ClsCN();
                 DataSet DSPrice;
                 long HMaterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HMaterIDCol].Value);
-                double HQty = ClsPub.isLong(grdMain.Rows[iRow].Cells[HQtyCol].Value);
+                double HQty = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HQtyCol].Value);
                 DSPrice = oCN.RunProcReturn("exec h_p_Gy_GetMaterProPrice " + HMaterID + "," + HSupID + ",'" + HDate.ToShortDateString() + "'," + HQty, "gy_czygl");
 
                 if (DSPrice != null && DSPrice.Tables[0].Rows.Count > 0)
@@ -474,7 +476,7 @@ namespace BLL
                 ClsCN oCN = new ClsCN();
                 DataSet DSPrice;
                 long HMaterID = ClsPub.isLong(grdMain.Rows[iRow].Cells[HMaterIDCol].Value);
-                double HQty = ClsPub.isLong(grdMain.Rows[iRow].Cells[HQtyCol].Value);
+                double HQty = ClsPub.isDoule(grdMain.Rows[iRow].Cells[HQtyCol].Value);
                 DSPrice = oCN.RunProcReturn("exec h_p_Gy_GetMaterSelPrice " + HMaterID + "," + HSupID + ",'" + HDate.ToShortDateString() + "'," + HQty, "gy_czygl");
 
                 if (DSPrice != null && DSPrice.Tables[0].Rows.Count > 0)

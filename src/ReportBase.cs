@@ -52,6 +52,7 @@ namespace BLL
 
             //报表路径名称 
             array = new List<subRpt>();
+            subRptIndex = 0;
             this.GRReport = Report;
             // The template path is the application base folder plus "report\" plus the name plus
             // ".grf". For example, "Sales" loads "<base>report\Sales.grf". The base folder
@@ -84,8 +85,7 @@ namespace BLL
             _subRpt = array[subRptIndex];
             Utility.FillRecordToReport((IGridppReport)_subRpt.Report, _subRpt.Dr);
             // Each call advances the index, so sub-reports are filled in the order they were added
-            // to the list. The index is never reset, so once every entry has been fetched, the
-            // next call reads past the end and throws.
+            // to the list. Loading, printing, previewing and exporting start again from the first.
             subRptIndex++;//进行下一个子窗体赋值
         }
 
@@ -129,6 +129,7 @@ namespace BLL
         /// <param name="ShowPrintDialg">打印报表方法参数</param>
         public void Print(bool ShowPrintDialg)
         {
+            subRptIndex = 0;
             this.GRReport.Print(ShowPrintDialg);
         }
         /// <summary>
@@ -137,6 +138,7 @@ namespace BLL
         /// <param name="ShowModal">预览方法参数</param>
         public void PrintPreview(bool ShowModal)
         {
+            subRptIndex = 0;
             this.GRReport.PrintPreview(ShowModal);
         }
         /// <summary>
@@ -146,6 +148,7 @@ namespace BLL
         public void Export(GRExportType type, bool ShowOptionDlg, bool DoneOpen)
         {
             // The report title doubles as the export file name.
+            subRptIndex = 0;
             this.GRReport.ExportDirect(type, this.GRReport.Title, ShowOptionDlg, DoneOpen);
         }
 

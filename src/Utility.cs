@@ -189,10 +189,10 @@ namespace BLL
                             if (string.Compare(field.Name, ClsPub.isStrNull(grd.Columns[j].HeaderText), true) == 0)
                             {
                                 ValueCount++;
-                                // Output columns are created only while grid row 0 is being
-                                // processed. Later rows reuse them by position, so row 0 decides
-                                // how many columns grd2 gets.
-                                if (i == 0)
+                                // Output columns are created while the first kept row is
+                                // processed, when grd2 holds its starting row and the one just
+                                // added. Later rows reuse them by position.
+                                if (grd2.RowCount == 2)
                                 {
                                     grd2.ColumnCount = grd2.ColumnCount + 1;
                                     // grd2 starts with one column, so after the increment the
@@ -204,7 +204,7 @@ namespace BLL
                                     grd2.Columns[grd2.ColumnCount - 2].HeaderText = field.Name;
                                 }
                                 if (ClsPub.isStrNull(grd.Rows[i].Cells[j].Value) != "")
-                                    grd2.Rows[i].Cells[ValueCount - 1].Value = grd.Rows[i].Cells[j + colsCount].Value;
+                                    grd2.Rows[grd2.RowCount - 2].Cells[ValueCount - 1].Value = grd.Rows[i].Cells[j + colsCount].Value;
                             }
                         }
                         //如果列名和报表可给他赋的值列名相同
@@ -229,7 +229,8 @@ namespace BLL
             }
 
             //遍历连接数据库依赖方式下类型为 System.Data.IDataReader的数据读取器对象
-            for (int i = 0; i < grd2.RowCount; i++)
+            // The kept rows fill grd2's rows in turn; its last row stays empty and is left out.
+            for (int i = 0; i < grd2.RowCount - 1; i++)
             {
                 //在报表上追加新的纪录
                 Report.DetailGrid.Recordset.Append();
@@ -375,7 +376,8 @@ namespace BLL
                                 if (string.Compare(field.Name, grd.Columns[j].HeaderText, true) == 0)
                                 {
                                     ValueCount++;
-                                    if (i == 0)
+                                    // Output columns are made while the first kept row is copied.
+                                    if (grd2.RowCount == 1)
                                     {
                                         grd2.ColumnCount = grd2.ColumnCount + 1;                                        
                                         // grd2 starts with no columns here, so the header goes on
@@ -383,7 +385,7 @@ namespace BLL
                                         grd2.Columns[grd2.Columns.Count-1].HeaderText = field.Name;
                                     }
                                     if (ClsPub.isStrNull(grd.Rows[i].Cells[j + colsCount].Value) != "")
-                                        grd2.Rows[i].Cells[ValueCount - 1].Value = ClsPub.isStrNull(grd.Rows[i].Cells[j + colsCount].Value);
+                                        grd2.Rows[grd2.RowCount - 1].Cells[ValueCount - 1].Value = ClsPub.isStrNull(grd.Rows[i].Cells[j + colsCount].Value);
                                 }
                             }
                             //如果列名和报表可给他赋的值列名相同
@@ -554,13 +556,13 @@ namespace BLL
                                 if (string.Compare(field.Name, ClsPub.isStrNull(grd.Columns[j].HeaderText), true) == 0)
                                 {
                                     ValueCount++;
-                                    if (i == 0)
+                                    if (grd2.RowCount == 2)
                                     {
                                         grd2.ColumnCount = grd2.ColumnCount + 1;
                                         grd2.Columns[grd2.ColumnCount - 2].HeaderText = field.Name;
                                     }
                                     if (ClsPub.isStrNull(grd.Rows[i].Cells[j].Value) != "")
-                                        grd2.Rows[i].Cells[ValueCount - 1].Value = grd.Rows[i].Cells[j + colsCount].Value;
+                                        grd2.Rows[grd2.RowCount - 2].Cells[ValueCount - 1].Value = grd.Rows[i].Cells[j + colsCount].Value;
                                 }
                             }
                             //如果列名和报表可给他赋的值列名相同
@@ -583,7 +585,7 @@ namespace BLL
                 }
 
                 //遍历连接数据库依赖方式下类型为 System.Data.IDataReader的数据读取器对象
-                for (int i = 0; i < grd2.RowCount; i++)
+                for (int i = 0; i < grd2.RowCount - 1; i++)
                 {
                     //在报表上追加新的纪录
                     Report.DetailGrid.Recordset.Append();
@@ -621,6 +623,7 @@ namespace BLL
                 DataRow dr;
                 DataColumn dc;
                 int ValueCount = 0;
+                bool b = false;
 
                 //如果选中的列名和报表可给他赋值的列名相同，则赋值，否则，不进行操作
                 //由于赋的值的列名有从DataGridView中添加的，行数也不固定，不是从DataGridView中的
@@ -638,10 +641,9 @@ namespace BLL
                                 if (string.Compare(field.Name, grd.Columns[j].HeaderText, true) == 0)
                                 {
                                     ValueCount++;
-                                    // Columns are added to dt only while grid row 0 is processed.
-                                    // If row 0 fails the FindCol test, dt gets no new columns from
-                                    // this call.
-                                    if (i == 0)
+                                    // Columns are added to dt while the first kept row is
+                                    // processed.
+                                    if (!b)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -657,6 +659,7 @@ namespace BLL
                         }
 
                         dt.Rows.Add(dr);
+                        b = true;
                     }
 
                 }
@@ -888,6 +891,7 @@ namespace BLL
                 DataRow dr;
                 DataColumn dc;
                 int ValueCount = 0;
+                bool b = false;
 
                 //如果选中的列名和报表可给他赋值的列名相同，则赋值，否则，不进行操作
                 //由于赋的值的列名有从DataGridView中添加的，行数也不固定，不是从DataGridView中的
@@ -895,10 +899,8 @@ namespace BLL
                 for (int i = 0; i < dt_Old.Rows.Count; i++)
                 {
                     ValueCount = 0;
-                    // This test reads the name of column FindCol, not a cell of row i, so it gives
-                    // the same answer for every row: either every row of dt_Old is copied or none
-                    // is.
-                    if (ClsPub.isStrNull(dt_Old.Columns[FindCol].ColumnName) != "")
+                    // Only rows whose FindCol cell is not empty are copied.
+                    if (ClsPub.isStrNull(dt_Old.Rows[i][FindCol]) != "")
                     {
                         dr = dt.NewRow();
                         for (int j = colsCount; j < dt_Old.Columns.Count; j++)
@@ -908,10 +910,10 @@ namespace BLL
                                 if (string.Compare(field.Name, dt_Old.Columns[j].ColumnName, true) == 0)
                                 {
                                     ValueCount++;
-                                    // Columns are added while the first row of dt_Old is
+                                    // Columns are added while the first kept row of dt_Old is
                                     // processed, one for each dt_Old column whose name matches a
                                     // report field.
-                                    if (i == 0)
+                                    if (!b)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -929,6 +931,7 @@ namespace BLL
                         }
 
                         dt.Rows.Add(dr);
+                        b = true;
                     }
 
                 }
@@ -991,9 +994,11 @@ namespace BLL
             // lower case.
             string SourcePath = Application.StartupPath.ToLower();
             // LastIndexOf takes the last "samples" in the lower-cased path and also matches it
-            // inside a longer folder name. If the text is absent, it returns -1 and Substring
-            // throws. Example: "c:\app\samples\demo\bin" gives "c:\app\" plus "samples\".
+            // inside a longer folder name. Example: "c:\app\samples\demo\bin" gives "c:\app\"
+            // plus "samples\". Without it the program's own folder is the root.
             int index = SourcePath.LastIndexOf("samples");
+            if (index < 0)
+                return SourcePath + "\\";
             SourcePath = SourcePath.Substring(0, index);
             return (SourcePath + "samples\\");
         }// function

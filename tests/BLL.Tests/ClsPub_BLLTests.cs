@@ -161,6 +161,11 @@ namespace BLL.Tests
 
             ClsPub_BLL.SetGridDateTime(new DateTime(2026, 1, 1, 8, 30, 0), new DateTime(2026, 1, 1, 17, 0, 0), grd, 0, 1, 2);
             Assert.Equal(("8:30", "17:00", "2026/12/13"), (grd.Rows[0].Cells[1].Value, grd.Rows[1].Cells[2].Value, grd.Rows[2].Cells[1].Value));
+            // A cancelled dialog leaves the current row as it was.
+            grd.Rows[2].Cells[1].Value = "2020-06-06";
+            Ui.Answer(DialogResult.Cancel);
+            ClsPub_BLL.Sub_SelectDate_ALL(grd, 2, 1, 0);
+            Assert.Equal("2020-06-06", grd.Rows[2].Cells[1].Value);
         }
 
         [Fact]
