@@ -126,7 +126,7 @@ namespace BLL
         /// </summary>
         private void Display()
         {
-            SQLHelper.ClsCN SqlCommand = new SQLHelper.ClsCN();
+            SQLHelper.ClsCN oCn = new SQLHelper.ClsCN();
             DataSet dsItem;
             string sSQL = "";
             string sShowNumber = "";
@@ -135,7 +135,7 @@ namespace BLL
             // include 单据号 and hsubid columns, because the sort clause is appended here.
             sSQL = sSQL_Out + sShowNumber + " order by 单据号 desc,hsubid ";
 
-            dsItem = SqlCommand.RunProcReturn(sSQL, "xt_xtgnb", ref ClsPub.sExeReturnInfo);
+            dsItem = oCn.RunProcReturn(sSQL, "xt_xtgnb", ref ClsPub.sExeReturnInfo);
 
             // On a null result the grid keeps whatever it showed before and the totals are not
             // recomputed.
@@ -390,10 +390,10 @@ namespace BLL
         /// </summary>
         private void GraphicsGrid()
         {
-            Graphics gg = this.grdMain.CreateGraphics();
-            System.Drawing.Pen p = new System.Drawing.Pen(Color.Black);
+            Graphics oGraphics = this.grdMain.CreateGraphics();
+            System.Drawing.Pen oPen = new System.Drawing.Pen(Color.Black);
 
-            p.Width = 1;
+            oPen.Width = 1;
 
 
             int iWidth;
@@ -419,12 +419,12 @@ namespace BLL
                 iHeight = iHeight + dr.Height;
                 if (dr.Index == grdMain.RowCount - 1)
                 {
-                    gg.DrawLine(p, new Point(0, iHeight), new Point(iWidth, iHeight));
+                    oGraphics.DrawLine(oPen, new Point(0, iHeight), new Point(iWidth, iHeight));
                 }
 
             }
-            p.Dispose();
-            gg.Dispose();
+            oPen.Dispose();
+            oGraphics.Dispose();
 
         }
 
@@ -503,7 +503,7 @@ namespace BLL
         {
             DataTable dt = new DataTable();
             int icol = Fun_GetCol("HMaterID");
-            Utility.FillRecordToReport((gregn6Lib.IGridppReport)Report, grdMain, dt, icol);
+            Utility.FillRecordToReport(Report, grdMain, dt, icol);
         }
 
         private void scha_Click(object sender, EventArgs e)
