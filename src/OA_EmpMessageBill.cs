@@ -837,12 +837,12 @@ namespace BLL
 
             // Recipients are separated by commas only. Whatever fills txtHReceiveMan, the selector
             // dialog included, must use commas to get one detail row per person.
-            char gh = Convert.ToChar(",");
+            char cSeparator = Convert.ToChar(",");
 
             // Split uses the raw text, but each piece is trimmed and empty pieces are skipped.
             // HEntryID keeps the position in the raw list, so "A,,B" yields two rows with HEntryID
             // 1 and 3, and a trailing comma adds nothing.
-            string[] arrReceiveMan = txtHReceiveMan.Text.Split(gh);
+            string[] arrReceiveMan = txtHReceiveMan.Text.Split(cSeparator);
             for (i = 0; i < arrReceiveMan.Length; i++)
             {
                 ClsOA_EmpMessageBillSub receiveman1 = new ClsOA_EmpMessageBillSub();
