@@ -47,14 +47,14 @@ namespace BLL
             ClsCN cn = new ClsCN();
 
             DataSet set;
-            string sWhere = "";
+            string sSQL = "";
             // Single quotes are doubled so a value stays inside its SQL literal, e.g. A'B becomes
             // 'A''B'. A null bill number or type is matched as an empty string.
             string sFilter = "and HBillNo='" + (HBillNo ?? "").Replace("'", "''") + "' and HBillType='" + (HBillType ?? "").Replace("'", "''") + "'";
             // The 1=1 lets every filter clause start with "and". Rows come back ordered by
             // HMainID.
-            sWhere = "select * from " + ViewName + " where 1=1 " + sFilter + " order by HMainID ";
-            set = cn.RunProcReturn(sWhere, ViewName, ref ClsPub.sExeReturnInfo);
+            sSQL = "select * from " + ViewName + " where 1=1 " + sFilter + " order by HMainID ";
+            set = cn.RunProcReturn(sSQL, ViewName, ref ClsPub.sExeReturnInfo);
             if (set == null)
             {
                 MessageBox.Show("没有返回任何结果,请在过滤框中点击【恢复】按钮,尝试再次查询！" + ClsPub.sExeReturnInfo);
@@ -71,7 +71,7 @@ namespace BLL
                 grdMain.DataSource = set.Tables[0].DefaultView;
                 // frmCondition is created in Xt_File_Load, so Display must not run before the form
                 // has loaded.
-                int iCol = ClsPub.isInt((object)frmCondition.txtFrozenCol.Text);
+                int iCol = ClsPub.isInt(frmCondition.txtFrozenCol.Text);
                 string sCompleteCol = frmCondition.cmbHComplete.Text;//判断是否标记完成
                 Xt_BaseBillFun.DisplayGrid(grdMain, this.Name, sCompleteCol, iCol);
                 GraphLine();
@@ -142,11 +142,11 @@ namespace BLL
 
         private void ShowFile(string FileName)
         {
-            string a = "";
-            a = ClsPub.AppPath + "\\a\\" + Path.GetFileName(FileName);
+            string sFile = "";
+            sFile = ClsPub.AppPath + "\\a\\" + Path.GetFileName(FileName);
 
             Process p = new Process();
-            p.StartInfo.FileName = a;
+            p.StartInfo.FileName = sFile;
             // Starting a document path opens it with the program registered for its extension.
             p.Start();
         }
@@ -340,7 +340,7 @@ namespace BLL
 
             long lngSelectedid = 0;
             string fileName = "";
-            string s1 = "";
+            string sFilter = "";
             int i = 0;
             SaveFileDialog dlg = new SaveFileDialog();
 
@@ -354,14 +354,14 @@ namespace BLL
                 fileName = Path.GetFileName(oBill.HFileName);
 
                 i = fileName.LastIndexOf(".");
-                // Worked example: for "report.pdf", i = 6, s1 = ".pdf", and the filter becomes
-                // ".pdf|.pdf|所有文件|*.*". For a name with no dot, i = -1, so s1 becomes "." plus the
-                // whole name.
-                s1 = "." + fileName.Substring(i + 1, fileName.Length - i - 1);
-                s1 = s1 + "|" + s1;
+                // Worked example: for "report.pdf", i = 6, sFilter = ".pdf", and the filter becomes
+                // ".pdf|.pdf|所有文件|*.*". For a name with no dot, i = -1, so sFilter becomes "."
+                // plus the whole name.
+                sFilter = "." + fileName.Substring(i + 1, fileName.Length - i - 1);
+                sFilter = sFilter + "|" + sFilter;
 
                 dlg.FileName = fileName;
-                dlg.Filter = s1 + "|所有文件|*.*";
+                dlg.Filter = sFilter + "|所有文件|*.*";
 
                 if (dlg.ShowDialog() == DialogResult.OK)
                 {
