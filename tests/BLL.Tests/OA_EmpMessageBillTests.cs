@@ -42,7 +42,7 @@ namespace BLL.Tests
             return oBill.omodel.HInterID;
         }
 
-        // Shows the form and waits for timer1 to start a new bill (Add) or show BillOld's bill (Init) (J16).
+        // Shows the form and waits for timer1 to start a new bill (Add) or show BillOld's bill (Init).
         private static OA_EmpMessageBill Open(long lngInterID)
         {
             OA_EmpMessageBill frm = new OA_EmpMessageBill { BillStatus = lngInterID == 0 ? Pub_Class.ClsPub.Enum_BillStatus.Add : Pub_Class.ClsPub.Enum_BillStatus.Init };
@@ -285,7 +285,7 @@ namespace BLL.Tests
             }
         }
 
-        // J46: a message opened for a related bill takes its text and receivers from the user's template;
+        // A message opened for a related bill takes its text and receivers from the user's template;
         // placeholders are filled from the related bill, a 基础资料 one through the base table.
         [Fact]
         public void RelatedBillGivesDefaultTextAndReceivers()

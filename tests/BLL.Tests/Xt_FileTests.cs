@@ -18,7 +18,7 @@ namespace BLL.Tests
             Pub_Class.ClsPub.CurUserName = "测试";
         }
 
-        // Opens the form for a bill and waits for timer1 to list its attachments (J01).
+        // Opens the form for a bill and waits for timer1 to list its attachments.
         private static Xt_File Open(string sBillNo, out DataGridView grd)
         {
             Xt_File frm = new Xt_File { HBillNo = sBillNo, HBillType = "TEST" };
@@ -56,7 +56,7 @@ namespace BLL.Tests
                 Assert.Equal(sName, grd.Rows[0].Cells["文件名"].Value);
                 long id = (long)grd.Rows[0].Cells["HMainID"].Value;
 
-                // J02 writes AppPath\a\<name>, then Process.Start; Mono has no program to open it.
+                // Viewing writes AppPath\a\<name>, then Process.Start; Mono has no program to open it.
                 try { Click(frm, "ck"); } catch (Win32Exception) { }
                 Assert.Equal(bData, File.ReadAllBytes(sDir + "/a/" + sName));
 
