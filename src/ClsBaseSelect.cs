@@ -2051,12 +2051,11 @@ namespace BLL
         }
 
         /// <summary>
-        /// The unit view is created here but never used. Only the material columns are filled.
+        /// Only the material columns are filled.
         /// </summary>
         public static void SetGridByMaterial(DataGridView grdMain, int i, int HMaterIDCol, int HMaterNumberCol, int HMaterNameCol, int HMaterModelCol)
         {
             ClsGy_Material_View DAL = new ClsGy_Material_View();
-            ClsGy_Unit_View DAL1 = new ClsGy_Unit_View();
             if (DAL.RefreshView() == true)
             {
                 if (DAL.GetInfoByID(DAL.oModel.HItemID))
