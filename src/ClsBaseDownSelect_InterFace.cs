@@ -30,8 +30,7 @@ public class ClsBaseDownSelect_InterFace
         DAL.ClsIF_SettleStyle_View omodel = new DAL.ClsIF_SettleStyle_View();
         // The filter text starts with " and", so the view must append it after a condition of its
         // own. The same typed text is matched anywhere inside either the name or the number.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')",  x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')",  x, y))
         {
             // On a pick, the name goes in Text and the ID goes in Tag. Blue text marks a value
             // chosen from the list. SelectAll lets the next keystroke replace the whole value.
@@ -57,8 +56,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByPoStockStyle(TextBox txt, int x, int y)
     {
         DAL.ClsIF_PoStockStyle_View omodel = new DAL.ClsIF_PoStockStyle_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -81,8 +79,7 @@ public class ClsBaseDownSelect_InterFace
     {
         DAL.ClsIF_Currency_View omodel = new DAL.ClsIF_Currency_View();
         // The typed text is matched against the name, the number and the exchange rate.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -110,8 +107,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextBySupplier(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Supplier_View omodel = new DAL.ClsIF_Supplier_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -133,8 +129,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByStation(TextBox txt, int x, int y)
     {
         DAL.ClsGy_WorkStation_View omodel = new DAL.ClsGy_WorkStation_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Workstations show their number (HNumber) rather than their name, unlike most
             // text-box lookups here.
@@ -159,8 +154,7 @@ public class ClsBaseDownSelect_InterFace
     {
         DAL.ClsIF_Mould_View omodel = new DAL.ClsIF_Mould_View();
         // Moulds also match on HModel as well as name and number.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -184,8 +178,7 @@ public class ClsBaseDownSelect_InterFace
         DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
         // Matches on name, number or model. The full record is then reloaded by ID, because the
         // number, name and model written back come from omodel.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // If the reload by ID fails after a pick, none of the three boxes is changed.
             if (omodel.GetInfoByID(omodel.oModel.HItemID) != false)
@@ -217,8 +210,7 @@ public class ClsBaseDownSelect_InterFace
         DAL.ClsIF_Unit_View ounit = new DAL.ClsIF_Unit_View();
         // Each column is matched against its own box: name against txtName, number against
         // txtNumber and model against txtModel. Any box that is filled can find the material.
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txtName.Text) + "%' or HNumber like '%" + EscapeSql(txtNumber.Text) + "%'  or HModel like '%" + EscapeSql(txtModel.Text) + "%' )", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txtName.Text) + "%' or HNumber like '%" + EscapeSql(txtNumber.Text) + "%'  or HModel like '%" + EscapeSql(txtModel.Text) + "%' )", x, y))
         {
             // The pick only gives the list row. The unit ID (HUnitID) comes from the full record
             // loaded here.
@@ -273,8 +265,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByMater(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // This three-argument overload writes the material name. SetTextByMaterNum writes the
             // number instead, using the same filter.
@@ -298,8 +289,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByMaterNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // Number variant: the code goes in Text and the ID in Tag. Code and name lookups of
             // the same entity differ only in which field fills Text.
@@ -323,8 +313,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByUnit(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Unit_View omodel = new DAL.ClsIF_Unit_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -346,8 +335,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByUnitNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Unit_View omodel = new DAL.ClsIF_Unit_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Unit number variant of SetTextByUnit. The filter is the same, but the number is
             // written instead of the name.
@@ -371,8 +359,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByWarehouse(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Warehouse_View omodel = new DAL.ClsIF_Warehouse_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -394,8 +381,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByWarehouseNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Warehouse_View omodel = new DAL.ClsIF_Warehouse_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Warehouse number variant. The Tag holds the same ID as in SetTextByWarehouse.
             txt.Text = omodel.oModel.HNumber;
@@ -418,8 +404,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByStockPlace(TextBox txt, int x, int y)
     {
         DAL.ClsIF_StockPlace_View omodel = new DAL.ClsIF_StockPlace_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -441,8 +426,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByStockPlaceNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_StockPlace_View omodel = new DAL.ClsIF_StockPlace_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Bin number variant. The Tag holds the same ID as in SetTextByStockPlace.
             txt.Text = omodel.oModel.HNumber;
@@ -465,8 +449,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByStockPlaceGroup(TextBox txt, int x, int y)
     {
         DAL.ClsIF_StockPlaceGroup_View omodel = new DAL.ClsIF_StockPlaceGroup_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -488,8 +471,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByStockPlaceGroupNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_StockPlaceGroup_View omodel = new DAL.ClsIF_StockPlaceGroup_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Bin group number variant. The Tag holds the same ID as in SetTextByStockPlaceGroup.
             txt.Text = omodel.oModel.HNumber;
@@ -512,8 +494,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByEmployee(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Employee_View omodel = new DAL.ClsIF_Employee_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -535,8 +516,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByEmployeeNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Employee_View omodel = new DAL.ClsIF_Employee_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HNumber;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -558,8 +538,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByDept(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Department_View omodel = new DAL.ClsIF_Department_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -581,8 +560,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByDeptNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Department_View omodel = new DAL.ClsIF_Department_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Department number variant. The filter is the same as in SetTextByDept.
             txt.Text = omodel.oModel.HNumber;
@@ -605,8 +583,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByCustomer(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -628,8 +605,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByCustomerNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HNumber;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -651,8 +627,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByGroup(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -674,8 +649,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByGroupNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Team number variant. The filter is the same as in SetTextByGroup.
             txt.Text = omodel.oModel.HNumber;
@@ -698,8 +672,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByProcess(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Process_View omodel = new DAL.ClsIF_Process_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             txt.Text = omodel.oModel.HName;
             txt.Tag = omodel.oModel.HItemID.ToString();
@@ -721,8 +694,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetTextByProcessNum(TextBox txt, int x, int y)
     {
         DAL.ClsIF_Process_View omodel = new DAL.ClsIF_Process_View();
-        bool pB = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y);
-        if (pB != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
             // Process number variant. The filter is the same as in SetTextByProcess.
             txt.Text = omodel.oModel.HNumber;
@@ -746,8 +718,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByProperty(DataGridView grdMain, string sWhere, int i, int HPropertyIDCol, int x, int y)
     {
         DAL.ClsIF_Property_View oModel = new DAL.ClsIF_Property_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             // On a pick, the cell gets the ID as a string. On no pick, it gets the integer 0. Code
             // that reads these cells must accept both types, for example by converting through
@@ -770,8 +741,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridBySource(DataGridView grdMain, string sWhere, int i, int HSourceIDCol, int x, int y)
     {
         DAL.ClsIF_Source_View oModel = new DAL.ClsIF_Source_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HSourceIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -790,8 +760,7 @@ public class ClsBaseDownSelect_InterFace
         DAL.ClsIF_Mould_View omodel = new DAL.ClsIF_Mould_View();
         // The grid mould lookup matches only name and number. The text-box version also matches
         // HModel.
-        bool pBret = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HMaterIDCol].Value = omodel.oModel.HItemID.ToString();
         }
@@ -806,8 +775,7 @@ public class ClsBaseDownSelect_InterFace
         DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
         // The grid material lookup matches only name and number, not HModel, and it writes only
         // the ID. Name, model and unit cells are left to the caller.
-        bool pBret = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HMaterIDCol].Value = omodel.oModel.HItemID.ToString();
         }
@@ -826,8 +794,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByStation(DataGridView grdMain, string sWhere, int i, int HWorkStationID, int x, int y)
     {
         DAL.ClsGy_WorkStation_View oModel = new DAL.ClsGy_WorkStation_View ();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HWorkStationID].Value = oModel.oModel.HItemID.ToString();
         }
@@ -845,8 +812,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByCenter(DataGridView grdMain, string sWhere, int i, int HCenterID, int x, int y)
     {
         DAL.ClsIF_WorkCenter_View omodel = new DAL.ClsIF_WorkCenter_View();
-        bool pBret = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HCenterID].Value = omodel.oModel.HItemID.ToString();
         }
@@ -864,8 +830,7 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByUnit(DataGridView grdMain, string sWhere, int i, int HUnitIDCol, int x, int y)
     {
         DAL.ClsIF_Unit_View oModel = new DAL.ClsIF_Unit_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HUnitIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -885,8 +850,7 @@ public class ClsBaseDownSelect_InterFace
         // Warehouse grid lookup. It writes only the ID, so any bin cell in the same row is not
         // reset here.
         DAL.ClsIF_Warehouse_View oModel = new DAL.ClsIF_Warehouse_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HWhIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -903,8 +867,7 @@ public class ClsBaseDownSelect_InterFace
         // Bin grid lookup. The search is not limited to the warehouse chosen in the same row; it
         // matches name or number only.
         DAL.ClsIF_StockPlace_View oModel = new DAL.ClsIF_StockPlace_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HStockPlaceIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -920,8 +883,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Bin group grid lookup, using the same ID-cell rules as the other grid methods.
         DAL.ClsIF_StockPlaceGroup_View oModel = new DAL.ClsIF_StockPlaceGroup_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HStockPlaceGroupIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -937,8 +899,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Employee grid lookup. The ID goes into column HEmpIDCol of row i.
         DAL.ClsIF_Employee_View oModel = new DAL.ClsIF_Employee_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HEmpIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -954,8 +915,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Department grid lookup. The ID goes into column HDeptIDCol of row i.
         DAL.ClsIF_Department_View oModel = new DAL.ClsIF_Department_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HDeptIDCol].Value = oModel.oModel.HItemID.ToString();
         }
@@ -971,8 +931,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Customer grid lookup. The ID goes into column HCustomerIDCol of row i.
         DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        bool pBret = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HCustomerIDCol].Value = omodel.oModel.HItemID.ToString();
         }
@@ -988,8 +947,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Team grid lookup. The ID goes into column HGroupIDCol of row i.
         DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        bool pBret = omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HGroupIDCol].Value = omodel.oModel.HItemID.ToString();
         }
@@ -1005,8 +963,7 @@ public class ClsBaseDownSelect_InterFace
     {
         // Process grid lookup. The ID goes into column HProcIDCol of row i.
         DAL.ClsIF_Process_View oModel = new DAL.ClsIF_Process_View();
-        bool pBret = oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y);
-        if (pBret != false)
+        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             grdMain.Rows[i].Cells[HProcIDCol].Value = oModel.oModel.HItemID.ToString();
         }
