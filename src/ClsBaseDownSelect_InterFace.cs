@@ -27,15 +27,15 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextBySettleStyle(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_SettleStyle_View omodel = new DAL.ClsIF_SettleStyle_View();
+        DAL.ClsIF_SettleStyle_View oView = new DAL.ClsIF_SettleStyle_View();
         // The filter text starts with " and", so the view must append it after a condition of its
         // own. The same typed text is matched anywhere inside either the name or the number.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')",  x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')",  x, y))
         {
             // On a pick, the name goes in Text and the ID goes in Tag. Blue text marks a value
             // chosen from the list. SelectAll lets the next keystroke replace the whole value.
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -55,11 +55,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByPoStockStyle(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_PoStockStyle_View omodel = new DAL.ClsIF_PoStockStyle_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_PoStockStyle_View oView = new DAL.ClsIF_PoStockStyle_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -77,15 +77,15 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByCurrency(TextBox txt, TextBox txt2, int x, int y)
     {
-        DAL.ClsIF_Currency_View omodel = new DAL.ClsIF_Currency_View();
+        DAL.ClsIF_Currency_View oView = new DAL.ClsIF_Currency_View();
         // The typed text is matched against the name, the number and the exchange rate.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'or HExchangeRate like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             // The exchange rate is read from omodel, while the name and ID come from oModel. These
             // are two separate members of the view.
-            txt2.Text = omodel.omodel.HExchangeRate.ToString();
+            txt2.Text = oView.omodel.HExchangeRate.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -106,11 +106,11 @@ public class ClsBaseDownSelect_InterFace
     /// <param name="y">弹出框的Y轴</param>
     public static void SetTextBySupplier(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Supplier_View omodel = new DAL.ClsIF_Supplier_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
+        DAL.ClsIF_Supplier_View oView = new DAL.ClsIF_Supplier_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -128,13 +128,13 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByStation(TextBox txt, int x, int y)
     {
-        DAL.ClsGy_WorkStation_View omodel = new DAL.ClsGy_WorkStation_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsGy_WorkStation_View oView = new DAL.ClsGy_WorkStation_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Workstations show their number (HNumber) rather than their name, unlike most
             // text-box lookups here.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -152,12 +152,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByMould(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Mould_View omodel = new DAL.ClsIF_Mould_View();
+        DAL.ClsIF_Mould_View oView = new DAL.ClsIF_Mould_View();
         // Moulds also match on HModel as well as name and number.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -175,20 +175,20 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByMater(TextBox txt, TextBox txt2, TextBox txt3, int x, int y)
     {
-        DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
+        DAL.ClsIF_Material_View oView = new DAL.ClsIF_Material_View();
         // Matches on name, number or model. The full record is then reloaded by ID, because the
         // number, name and model written back come from omodel.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // If the reload by ID fails after a pick, none of the three boxes is changed.
-            if (omodel.GetInfoByID(omodel.oModel.HItemID) != false)
+            if (oView.GetInfoByID(oView.oModel.HItemID) != false)
             {
                 // The number goes into the first box and the ID goes into its Tag. Name and model
                 // fill the other two boxes.
-                txt.Text = omodel.omodel.HNumber;
-                txt.Tag = omodel.omodel.HItemID.ToString();
-                txt2.Text = omodel.omodel.HName;
-                txt3.Text = omodel.omodel.HModel;
+                txt.Text = oView.omodel.HNumber;
+                txt.Tag = oView.omodel.HItemID.ToString();
+                txt2.Text = oView.omodel.HName;
+                txt3.Text = oView.omodel.HModel;
                 txt.ForeColor = System.Drawing.Color.Blue;
                 txt.SelectAll();
             }
@@ -206,25 +206,25 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByMater(TextBox txtNumber, TextBox txtName, TextBox txtModel, TextBox txtUnit, int x, int y)
     {
-        DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
+        DAL.ClsIF_Material_View oView = new DAL.ClsIF_Material_View();
         DAL.ClsIF_Unit_View ounit = new DAL.ClsIF_Unit_View();
         // Each column is matched against its own box: name against txtName, number against
         // txtNumber and model against txtModel. Any box that is filled can find the material.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txtName.Text) + "%' or HNumber like '%" + EscapeSql(txtNumber.Text) + "%'  or HModel like '%" + EscapeSql(txtModel.Text) + "%' )", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txtName.Text) + "%' or HNumber like '%" + EscapeSql(txtNumber.Text) + "%'  or HModel like '%" + EscapeSql(txtModel.Text) + "%' )", x, y))
         {
             // The pick only gives the list row. The unit ID (HUnitID) comes from the full record
             // loaded here.
-            if (omodel.GetInfoByID(omodel.oModel.HItemID) != false)
+            if (oView.GetInfoByID(oView.oModel.HItemID) != false)
             {
-                txtNumber.Text = omodel.omodel.HNumber;
-                txtNumber.Tag = omodel.omodel.HItemID.ToString();
-                txtName.Text = omodel.omodel.HName;
-                txtModel.Text = omodel.omodel.HModel;
+                txtNumber.Text = oView.omodel.HNumber;
+                txtNumber.Tag = oView.omodel.HItemID.ToString();
+                txtName.Text = oView.omodel.HName;
+                txtModel.Text = oView.omodel.HModel;
                 txtNumber.ForeColor = System.Drawing.Color.Blue;
                 txtNumber.SelectAll();
                 // The unit is looked up by the material's HUnitID, and its name and ID are filled
                 // in. If the lookup fails, the unit box is cleared and its Tag is set to "0".
-                if (ounit.GetInfoByID(omodel.omodel.HUnitID) != false)
+                if (ounit.GetInfoByID(oView.omodel.HUnitID) != false)
                 {
                     txtUnit.Text = ounit.omodel.HName;
                     txtUnit.Tag = ounit.omodel.HItemID.ToString();
@@ -264,13 +264,13 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByMater(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
+        DAL.ClsIF_Material_View oView = new DAL.ClsIF_Material_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // This three-argument overload writes the material name. SetTextByMaterNum writes the
             // number instead, using the same filter.
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -288,13 +288,13 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByMaterNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
+        DAL.ClsIF_Material_View oView = new DAL.ClsIF_Material_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%'  or HModel like '%" + EscapeSql(txt.Text) + "%' )", x, y))
         {
             // Number variant: the code goes in Text and the ID in Tag. Code and name lookups of
             // the same entity differ only in which field fills Text.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -312,11 +312,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByUnit(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Unit_View omodel = new DAL.ClsIF_Unit_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Unit_View oView = new DAL.ClsIF_Unit_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -334,13 +334,13 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByUnitNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Unit_View omodel = new DAL.ClsIF_Unit_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Unit_View oView = new DAL.ClsIF_Unit_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Unit number variant of SetTextByUnit. The filter is the same, but the number is
             // written instead of the name.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -358,11 +358,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByWarehouse(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Warehouse_View omodel = new DAL.ClsIF_Warehouse_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Warehouse_View oView = new DAL.ClsIF_Warehouse_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -380,12 +380,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByWarehouseNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Warehouse_View omodel = new DAL.ClsIF_Warehouse_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Warehouse_View oView = new DAL.ClsIF_Warehouse_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Warehouse number variant. The Tag holds the same ID as in SetTextByWarehouse.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -403,11 +403,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByStockPlace(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_StockPlace_View omodel = new DAL.ClsIF_StockPlace_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_StockPlace_View oView = new DAL.ClsIF_StockPlace_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -425,12 +425,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByStockPlaceNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_StockPlace_View omodel = new DAL.ClsIF_StockPlace_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_StockPlace_View oView = new DAL.ClsIF_StockPlace_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Bin number variant. The Tag holds the same ID as in SetTextByStockPlace.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -448,11 +448,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByStockPlaceGroup(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_StockPlaceGroup_View omodel = new DAL.ClsIF_StockPlaceGroup_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_StockPlaceGroup_View oView = new DAL.ClsIF_StockPlaceGroup_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -470,12 +470,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByStockPlaceGroupNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_StockPlaceGroup_View omodel = new DAL.ClsIF_StockPlaceGroup_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_StockPlaceGroup_View oView = new DAL.ClsIF_StockPlaceGroup_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Bin group number variant. The Tag holds the same ID as in SetTextByStockPlaceGroup.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -493,11 +493,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByEmployee(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Employee_View omodel = new DAL.ClsIF_Employee_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
+        DAL.ClsIF_Employee_View oView = new DAL.ClsIF_Employee_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -515,11 +515,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByEmployeeNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Employee_View omodel = new DAL.ClsIF_Employee_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Employee_View oView = new DAL.ClsIF_Employee_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -537,11 +537,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByDept(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Department_View omodel = new DAL.ClsIF_Department_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Department_View oView = new DAL.ClsIF_Department_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -559,12 +559,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByDeptNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Department_View omodel = new DAL.ClsIF_Department_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Department_View oView = new DAL.ClsIF_Department_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Department number variant. The filter is the same as in SetTextByDept.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -582,11 +582,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByCustomer(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Customer_View oView = new DAL.ClsIF_Customer_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -604,11 +604,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByCustomerNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Customer_View oView = new DAL.ClsIF_Customer_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -626,11 +626,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByGroup(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Group_View oView = new DAL.ClsIF_Group_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -648,12 +648,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByGroupNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Group_View oView = new DAL.ClsIF_Group_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
             // Team number variant. The filter is the same as in SetTextByGroup.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -671,11 +671,11 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByProcess(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Process_View omodel = new DAL.ClsIF_Process_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
+        DAL.ClsIF_Process_View oView = new DAL.ClsIF_Process_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')", x, y))
         {
-            txt.Text = omodel.oModel.HName;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HName;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -693,12 +693,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetTextByProcessNum(TextBox txt, int x, int y)
     {
-        DAL.ClsIF_Process_View omodel = new DAL.ClsIF_Process_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
+        DAL.ClsIF_Process_View oView = new DAL.ClsIF_Process_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(txt.Text) + "%' or HNumber like '%" + EscapeSql(txt.Text) + "%')" , x, y))
         {
             // Process number variant. The filter is the same as in SetTextByProcess.
-            txt.Text = omodel.oModel.HNumber;
-            txt.Tag = omodel.oModel.HItemID.ToString();
+            txt.Text = oView.oModel.HNumber;
+            txt.Tag = oView.oModel.HItemID.ToString();
             txt.ForeColor = System.Drawing.Color.Blue;
             txt.SelectAll();
         }
@@ -717,13 +717,13 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridByProperty(DataGridView grdMain, string sWhere, int i, int HPropertyIDCol, int x, int y)
     {
-        DAL.ClsIF_Property_View oModel = new DAL.ClsIF_Property_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Property_View oView = new DAL.ClsIF_Property_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
             // On a pick, the cell gets the ID as a string. On no pick, it gets the integer 0. Code
             // that reads these cells must accept both types, for example by converting through
             // ToString.
-            grdMain.Rows[i].Cells[HPropertyIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HPropertyIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -740,10 +740,10 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridBySource(DataGridView grdMain, string sWhere, int i, int HSourceIDCol, int x, int y)
     {
-        DAL.ClsIF_Source_View oModel = new DAL.ClsIF_Source_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Source_View oView = new DAL.ClsIF_Source_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HSourceIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HSourceIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -757,12 +757,12 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridByMould(DataGridView grdMain, string sWhere, int i, int HMaterIDCol, int x, int y)
     {
-        DAL.ClsIF_Mould_View omodel = new DAL.ClsIF_Mould_View();
+        DAL.ClsIF_Mould_View oView = new DAL.ClsIF_Mould_View();
         // The grid mould lookup matches only name and number. The text-box version also matches
         // HModel.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HMaterIDCol].Value = omodel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HMaterIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -772,12 +772,12 @@ public class ClsBaseDownSelect_InterFace
     #region 物料
     public static void SetGridByMater(DataGridView grdMain, string sWhere, int i, int HMaterIDCol, int x, int y)
     {
-        DAL.ClsIF_Material_View omodel = new DAL.ClsIF_Material_View();
+        DAL.ClsIF_Material_View oView = new DAL.ClsIF_Material_View();
         // The grid material lookup matches only name and number, not HModel, and it writes only
         // the ID. Name, model and unit cells are left to the caller.
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HMaterIDCol].Value = omodel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HMaterIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -793,10 +793,10 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridByStation(DataGridView grdMain, string sWhere, int i, int HWorkStationID, int x, int y)
     {
-        DAL.ClsGy_WorkStation_View oModel = new DAL.ClsGy_WorkStation_View ();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsGy_WorkStation_View oView = new DAL.ClsGy_WorkStation_View ();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HWorkStationID].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HWorkStationID].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -811,10 +811,10 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridByCenter(DataGridView grdMain, string sWhere, int i, int HCenterID, int x, int y)
     {
-        DAL.ClsIF_WorkCenter_View omodel = new DAL.ClsIF_WorkCenter_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_WorkCenter_View oView = new DAL.ClsIF_WorkCenter_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HCenterID].Value = omodel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HCenterID].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -829,10 +829,10 @@ public class ClsBaseDownSelect_InterFace
     /// </summary>
     public static void SetGridByUnit(DataGridView grdMain, string sWhere, int i, int HUnitIDCol, int x, int y)
     {
-        DAL.ClsIF_Unit_View oModel = new DAL.ClsIF_Unit_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Unit_View oView = new DAL.ClsIF_Unit_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HUnitIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HUnitIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -849,10 +849,10 @@ public class ClsBaseDownSelect_InterFace
     {
         // Warehouse grid lookup. It writes only the ID, so any bin cell in the same row is not
         // reset here.
-        DAL.ClsIF_Warehouse_View oModel = new DAL.ClsIF_Warehouse_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Warehouse_View oView = new DAL.ClsIF_Warehouse_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HWhIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HWhIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -866,10 +866,10 @@ public class ClsBaseDownSelect_InterFace
     {
         // Bin grid lookup. The search is not limited to the warehouse chosen in the same row; it
         // matches name or number only.
-        DAL.ClsIF_StockPlace_View oModel = new DAL.ClsIF_StockPlace_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_StockPlace_View oView = new DAL.ClsIF_StockPlace_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HStockPlaceIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HStockPlaceIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -882,10 +882,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByStockPlaceGroup(DataGridView grdMain, string sWhere, int i, int HStockPlaceGroupIDCol, int x, int y)
     {
         // Bin group grid lookup, using the same ID-cell rules as the other grid methods.
-        DAL.ClsIF_StockPlaceGroup_View oModel = new DAL.ClsIF_StockPlaceGroup_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_StockPlaceGroup_View oView = new DAL.ClsIF_StockPlaceGroup_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HStockPlaceGroupIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HStockPlaceGroupIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -898,10 +898,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByEmp(DataGridView grdMain, string sWhere, int i, int HEmpIDCol, int x, int y)
     {
         // Employee grid lookup. The ID goes into column HEmpIDCol of row i.
-        DAL.ClsIF_Employee_View oModel = new DAL.ClsIF_Employee_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Employee_View oView = new DAL.ClsIF_Employee_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HEmpIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HEmpIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -914,10 +914,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByDept(DataGridView grdMain, string sWhere, int i, int HDeptIDCol, int x, int y)
     {
         // Department grid lookup. The ID goes into column HDeptIDCol of row i.
-        DAL.ClsIF_Department_View oModel = new DAL.ClsIF_Department_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Department_View oView = new DAL.ClsIF_Department_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HDeptIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HDeptIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -930,10 +930,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByCustomer(DataGridView grdMain, string sWhere, int i, int HCustomerIDCol, int x, int y)
     {
         // Customer grid lookup. The ID goes into column HCustomerIDCol of row i.
-        DAL.ClsIF_Customer_View omodel = new DAL.ClsIF_Customer_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Customer_View oView = new DAL.ClsIF_Customer_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HCustomerIDCol].Value = omodel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HCustomerIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -946,10 +946,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByGroup(DataGridView grdMain, string sWhere, int i, int HGroupIDCol, int x, int y)
     {
         // Team grid lookup. The ID goes into column HGroupIDCol of row i.
-        DAL.ClsIF_Group_View omodel = new DAL.ClsIF_Group_View();
-        if (omodel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Group_View oView = new DAL.ClsIF_Group_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HGroupIDCol].Value = omodel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HGroupIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
@@ -962,10 +962,10 @@ public class ClsBaseDownSelect_InterFace
     public static void SetGridByProc(DataGridView grdMain, string sWhere, int i, int HProcIDCol, int x, int y)
     {
         // Process grid lookup. The ID goes into column HProcIDCol of row i.
-        DAL.ClsIF_Process_View oModel = new DAL.ClsIF_Process_View();
-        if (oModel.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
+        DAL.ClsIF_Process_View oView = new DAL.ClsIF_Process_View();
+        if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HProcIDCol].Value = oModel.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HProcIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
