@@ -788,37 +788,36 @@ public class ClsBaseDownSelect_InterFace
 
     #region 工作站
     /// <summary>
-    /// HWorkStationID is a column index, despite its name. It picks the cell that receives the
-    /// workstation ID.
+    /// Workstation grid lookup. The ID goes into column HWorkStationIDCol of row i.
     /// </summary>
-    public static void SetGridByStation(DataGridView grdMain, string sWhere, int i, int HWorkStationID, int x, int y)
+    public static void SetGridByStation(DataGridView grdMain, string sWhere, int i, int HWorkStationIDCol, int x, int y)
     {
         DAL.ClsGy_WorkStation_View oView = new DAL.ClsGy_WorkStation_View ();
         if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HWorkStationID].Value = oView.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HWorkStationIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
-            grdMain.Rows[i].Cells[HWorkStationID].Value = 0;
+            grdMain.Rows[i].Cells[HWorkStationIDCol].Value = 0;
         }
     }
     #endregion
 
     #region 中心
     /// <summary>
-    /// HCenterID is a column index for the work-centre ID cell.
+    /// Work-centre grid lookup. The ID goes into column HCenterIDCol of row i.
     /// </summary>
-    public static void SetGridByCenter(DataGridView grdMain, string sWhere, int i, int HCenterID, int x, int y)
+    public static void SetGridByCenter(DataGridView grdMain, string sWhere, int i, int HCenterIDCol, int x, int y)
     {
         DAL.ClsIF_WorkCenter_View oView = new DAL.ClsIF_WorkCenter_View();
         if (oView.RefreshViewDownMenu(" and ( HName like '%" + EscapeSql(sWhere) + "%' or HNumber like '%" + EscapeSql(sWhere) + "%' )", x, y))
         {
-            grdMain.Rows[i].Cells[HCenterID].Value = oView.oModel.HItemID.ToString();
+            grdMain.Rows[i].Cells[HCenterIDCol].Value = oView.oModel.HItemID.ToString();
         }
         else
         {
-            grdMain.Rows[i].Cells[HCenterID].Value = 0;
+            grdMain.Rows[i].Cells[HCenterIDCol].Value = 0;
         }
     }
     #endregion
