@@ -20,8 +20,7 @@ public class ClsIF_BadReason_View
         try
         {
             DAL.ClsIF_BadReason_View objDal = new DAL.ClsIF_BadReason_View();
-            DataSet ds = objDal.GetList(sWhere);
-            return ds;
+            return objDal.GetList(sWhere);
         }
         catch (Exception ex)
         {

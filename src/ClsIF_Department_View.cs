@@ -20,8 +20,7 @@ public class ClsIF_Department_View
         try
         {
             DAL.ClsIF_Department_View objDal = new DAL.ClsIF_Department_View();
-            DataSet ds = objDal.GetList(sWhere);
-            return ds;
+            return objDal.GetList(sWhere);
         }
         catch (Exception ex)
         {
