@@ -32,16 +32,16 @@ public class ClsIF_BadReason_View
     /// <summary>
     /// 得到一个 不良原因对象实体
     /// </summary>
-    /// <param name="sWhere"></param>
+    /// <param name="sItemID"></param>
     /// <param name="sErr"></param>
     /// <returns></returns>
-    public Model.ClsGy_BadReason_Model GetInfoByID(long sWhere, ref string sErr)
+    public Model.ClsGy_BadReason_Model GetInfoByID(long sItemID, ref string sErr)
     {
         try
         {
             DAL.ClsIF_BadReason_View oldal = new DAL.ClsIF_BadReason_View();
             // A false result means no matching row, returning null without touching sErr.
-            if (oldal.GetInfoByID(sWhere))
+            if (oldal.GetInfoByID(sItemID))
             {
                 // The entity is read from the data object's omodel, filled by the GetInfoByID call
                 // above.

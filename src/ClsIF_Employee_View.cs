@@ -16,13 +16,13 @@ namespace BLL{
             catch (System.Exception e) { sErr = sErr + "," + e.Message;  return null; }
         }
 		
-        public  Model.ClsGy_Employee_Model GetInfoByID(long sWhere, ref string sErr)
+        public  Model.ClsGy_Employee_Model GetInfoByID(long sItemID, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_Employee_View dal = new DAL.ClsIF_Employee_View();
                 // Null means either no row for this ID or a failure; only sErr tells them apart.
-                if (dal.GetInfoByID(sWhere))
+                if (dal.GetInfoByID(sItemID))
                     return dal.omodel;
                 else
                     return null;

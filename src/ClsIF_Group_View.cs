@@ -18,12 +18,12 @@ namespace BLL
                 return null;
             }
         }
-        public Model.ClsGy_Group_Model GetInfoByID(Int64 sWhere, ref String sErr)
+        public Model.ClsGy_Group_Model GetInfoByID(Int64 sItemID, ref String sErr)
         {
             try
             {
                 DAL.ClsIF_Group_View ocls = new DAL.ClsIF_Group_View();
-                if (ocls.GetInfoByID(sWhere) == true)
+                if (ocls.GetInfoByID(sItemID) == true)
                 {
                     return ocls.omodel;
                 }

@@ -14,13 +14,13 @@ namespace BLL{
             catch (System.Exception e) { sErr = sErr + "," + e.Message;  return null; }
         }
 		
-        public  Model.ClsGy_Material_Model GetInfoByID(long sWhere, ref string sErr)
+        public  Model.ClsGy_Material_Model GetInfoByID(long sItemID, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_Material_View dal = new DAL.ClsIF_Material_View();
                 // Null means either no row for this ID or a failure; only sErr tells them apart.
-                if (dal.GetInfoByID(sWhere))
+                if (dal.GetInfoByID(sItemID))
                     return dal.omodel;
                 else
                     return null;

@@ -14,14 +14,14 @@ namespace BLL{
             catch (System.Exception e) { sErr = sErr + "," + e.Message;  return null; }
         }
 		
-		public  Model.ClsGy_Source_Model GetInfoByNumber(string sWhere, ref string sErr)
+		public  Model.ClsGy_Source_Model GetInfoByNumber(string sNumber, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_Source_View dal = new DAL.ClsIF_Source_View();
                 // Lookup by number; null means no match or a failure, and only sErr tells them
                 // apart.
-                if (dal.GetInfoByNumber(sWhere))
+                if (dal.GetInfoByNumber(sNumber))
                     return dal.omodel;
                 else
                     return null;
@@ -30,13 +30,13 @@ namespace BLL{
             catch (System.Exception e)  { sErr = sErr + "," + e.Message;  return null; }
         }
 
-        public Model.ClsGy_Source_Model GetInfoByName(string sWhere, ref string sErr)
+        public Model.ClsGy_Source_Model GetInfoByName(string sName, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_Source_View dal = new DAL.ClsIF_Source_View();
                 // Lookup by name, with the same null and sErr rules as the lookup by number.
-                if (dal.GetInfoByName(sWhere))
+                if (dal.GetInfoByName(sName))
                     return dal.omodel;
                 else
                     return null;
@@ -45,13 +45,13 @@ namespace BLL{
             catch (System.Exception e) { sErr = sErr + "," + e.Message; return null; }
         }
 
-        public Model.ClsGy_Source_Model GetInfoByID(long sWhere, ref string sErr)
+        public Model.ClsGy_Source_Model GetInfoByID(long sItemID, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_Source_View dal = new DAL.ClsIF_Source_View();
                 // Lookup by ID, with the same null and sErr rules as the other lookups.
-                if (dal.GetInfoByID(sWhere))
+                if (dal.GetInfoByID(sItemID))
                     return dal.omodel;
                 else
                     return null;

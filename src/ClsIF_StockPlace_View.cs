@@ -18,12 +18,12 @@ namespace BLL{
             catch (System.Exception e) { sErr = sErr + "," + e.Message;  return null; }
         }
 		
-        public  Model.ClsGy_StockPlace_Model GetInfoByID(long sWhere, ref string sErr)
+        public  Model.ClsGy_StockPlace_Model GetInfoByID(long sItemID, ref string sErr)
         {
             try
             {
                 DAL.ClsIF_StockPlace_View dal = new DAL.ClsIF_StockPlace_View();
-                if (dal.GetInfoByID(sWhere))
+                if (dal.GetInfoByID(sItemID))
                     return dal.omodel;
                 else
                     return null;
