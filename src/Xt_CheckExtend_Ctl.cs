@@ -75,7 +75,7 @@ namespace BLL
                 // the new record is visible to it. A first cell of 99 means the approval flow was
                 // created. Any other value means the second cell holds the message shown to the
                 // user.
-                DataSet oDL = (DataSet)((ClsSqlHelper)oCn).RunProcReturn("exec h_p_GetNextChecker '" + SqlText(omodel.HBillNo) + "'", "Gy_Czygl");
+                DataSet oDL = oCn.RunProcReturn("exec h_p_GetNextChecker '" + SqlText(omodel.HBillNo) + "'", "Gy_Czygl");
                 if (oDL.Tables[0].Rows.Count == 0)
                 {
                     sReturn = "创建审核流失败！";
@@ -119,7 +119,7 @@ namespace BLL
                 DataSet oDs;
                
                 // Records are looked up by bill number, not by HItemID.
-                oDs = (DataSet)((ClsSqlHelper)oCn).RunProcReturn("Select * from A3_SeOrderBill_CheckExtend Where HBillNo='" + SqlText(lngBillKey) + "'", "A3_SeOrderBill_CheckExtend");
+                oDs = oCn.RunProcReturn("Select * from A3_SeOrderBill_CheckExtend Where HBillNo='" + SqlText(lngBillKey) + "'", "A3_SeOrderBill_CheckExtend");
 
                 // When no record matches, this returns false with a message instead of throwing.
                 if (oDs.Tables[0].Rows.Count == 0)
@@ -184,7 +184,7 @@ namespace BLL
             try
             {
                 oCn.BeginTran();
-                ((ClsSqlHelper)oCn).RunProc("Delete From A3_SeOrderBill_CheckExtend " +
+                oCn.RunProc("Delete From A3_SeOrderBill_CheckExtend " +
                                                  "  where HItemID=" + lngBillKey.ToString());
 
                 sReturn = "删除单据成功！";
@@ -219,7 +219,7 @@ namespace BLL
                 // The check procedure receives the bill number, the check date as a short date
                 // string, the check item, the note and the current user name. Its first cell
                 // becomes the message returned to the caller.
-                oDL2 = (DataSet)((ClsSqlHelper)oCn).RunProcReturn("exec h_p_A3_SeOrderBillExtend_Check '" + SqlText(lngBillKey) + "','" + sDate.ToShortDateString() + "','" + SqlText(sHCheckItem) + "','" + SqlText(sNote) + "','" + SqlText(sUserName) + "'", "Gy_Czygl");
+                oDL2 = oCn.RunProcReturn("exec h_p_A3_SeOrderBillExtend_Check '" + SqlText(lngBillKey) + "','" + sDate.ToShortDateString() + "','" + SqlText(sHCheckItem) + "','" + SqlText(sNote) + "','" + SqlText(sUserName) + "'", "Gy_Czygl");
 
                 // An empty result set from the check procedure counts as a failed approval.
                 if (oDL2.Tables[0].Rows.Count == 0)
@@ -236,7 +236,7 @@ namespace BLL
                     // After each approval step the flow is moved on to the next approver. This
                     // uses the same 99 rule as AddBill, and it runs without an explicit
                     // transaction.
-                    oDL = (DataSet)((ClsSqlHelper)oCn).RunProcReturn("exec h_p_GetNextChecker '" + SqlText(lngBillKey) + "'", "Gy_Czygl");
+                    oDL = oCn.RunProcReturn("exec h_p_GetNextChecker '" + SqlText(lngBillKey) + "'", "Gy_Czygl");
                     if (oDL.Tables[0].Rows.Count == 0 || oDL == null)
                     {
                         sReturn = "创建审核流失败！";
@@ -266,7 +266,7 @@ namespace BLL
             try
             {
                 string sServerDate = Pub_Class.ClsPub.GetServerDate(-1);
-                ((ClsSqlHelper)oCn).RunProc ("Delete From A3_SeOrderBill_CheckExtend " +
+                oCn.RunProc ("Delete From A3_SeOrderBill_CheckExtend " +
                                    "  Where HBillNo='" + SqlText(lngBillKey) + "'");
                 // The log entry is written only after the delete has run without an exception.
                 Pub_Class.ClsPub.Add_Log("", "退回订单：" + lngBillKey, Pub_Class.ClsPub.CurUserName);
