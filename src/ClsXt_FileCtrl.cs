@@ -602,7 +602,7 @@ namespace BLL {
                 oCn.BeginTran();
                 oCn.RunProc("Insert Into Xt_FileList   (HInterID,HFileSize,HFileType,HPath,HFileName,HMaker,HMakeDate,HRemark,HBillNo,HBillType) "
                 + " values(" + HInterID.ToString() + "," + HFileSize.ToString() + ",'" + SqlText(HFileType) + "','" + SqlText(HPath) + "','" + SqlText(HFileName) + "'"
-                + ",'" + SqlText(ClsPub.CurUserName) + "','" + ClsPub.GetServerDate((long)-1) + "','" + SqlText(HRemark) + "','" + SqlText(HBillNo) + "','" + SqlText(HBillType) + "') ");
+                + ",'" + SqlText(ClsPub.CurUserName) + "','" + ClsPub.GetServerDate(-1) + "','" + SqlText(HRemark) + "','" + SqlText(HBillNo) + "','" + SqlText(HBillType) + "') ");
                 sReturn = "保存附件成功！";
                 oCn.Commit();
                 return true;
