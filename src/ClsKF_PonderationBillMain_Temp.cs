@@ -813,7 +813,6 @@ namespace BLL
                         }
                         else
                         {
-                            sErrMsg = sErrMsg;
                             return false;
                         }
                     }
@@ -1076,7 +1075,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
 
@@ -1567,7 +1565,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
                 }
@@ -2642,7 +2639,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
 

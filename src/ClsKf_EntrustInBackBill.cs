@@ -59,7 +59,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }

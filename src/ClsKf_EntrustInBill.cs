@@ -42,7 +42,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }
@@ -76,7 +75,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }

@@ -78,7 +78,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
                 }
@@ -114,7 +113,6 @@ namespace BLL
             }
             else
             {
-                sErrMsg = sErrMsg;
                 return false;
             }
         }

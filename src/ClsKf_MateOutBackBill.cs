@@ -73,7 +73,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
                 }

@@ -60,7 +60,6 @@ namespace BLL
                     }
                     else
                     {
-                        sErrMsg = sErrMsg;
                         return false;
                     }
                 }
@@ -102,7 +101,6 @@ namespace BLL
             }
             else
             {
-                sErrMsg = sErrMsg;
                 return false;
             }
         }

@@ -85,7 +85,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }
@@ -122,7 +121,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }

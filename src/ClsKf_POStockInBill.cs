@@ -63,7 +63,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }
@@ -99,7 +98,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }
@@ -112,7 +110,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }

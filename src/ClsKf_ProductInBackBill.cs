@@ -63,7 +63,6 @@ namespace BLL
                 }
                 else
                 {
-                    sErrMsg = sErrMsg;
                     return false;
                 }
             }
