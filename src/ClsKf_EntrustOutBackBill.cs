@@ -324,11 +324,11 @@ namespace BLL
                     // All three responses are joined into one string. A failure in any step is
                     // found by a plain text search, so a response with different spacing around
                     // the colon would not be detected.
-                    var aa = result.ToString() + "," + result1.ToString() + "," + result2.ToString();
+                    var sResults = result.ToString() + "," + result1.ToString() + "," + result2.ToString();
 
-                    if (aa.Contains("\"IsSuccess\":false"))
+                    if (sResults.Contains("\"IsSuccess\":false"))
                     {
-                        sErrMsg = "生成采购退料单失败！" + aa;
+                        sErrMsg = "生成采购退料单失败！" + sResults;
                         return false;
                     }
 

@@ -47,15 +47,15 @@ namespace BLL
         /// </summary>
         public bool set_SavePOStockInBill_New(Model.ClsKf_POStockInBillMain oMain, string sHSourceType, ref string sErrMsg)
         {
-            Pub_Class.ClsXt_SystemParameter LSystemParameter = new Pub_Class.ClsXt_SystemParameter();
-            if (!LSystemParameter.ShowBill(ref sErrMsg))
+            Pub_Class.ClsXt_SystemParameter oClsSystemPara = new Pub_Class.ClsXt_SystemParameter();
+            if (!oClsSystemPara.ShowBill(ref sErrMsg))
             {
                 sErrMsg = "获取系统参数失败！ " + sErrMsg;
                 return false;
             }
-            else if (LSystemParameter.omodel.Kf_POStockInBill_ERPMode.ToUpper() == "WISE")
+            else if (oClsSystemPara.omodel.Kf_POStockInBill_ERPMode.ToUpper() == "WISE")
             {
-                if (SavePOStockInBill_K3(oMain, sHSourceType, LSystemParameter.omodel, ref sErrMsg))
+                if (SavePOStockInBill_K3(oMain, sHSourceType, oClsSystemPara.omodel, ref sErrMsg))
                 {
                     // On success sErrMsg is overwritten with the success text and bill number.
                     sErrMsg = "保存成功！" + oMain.HBillNo;
@@ -66,10 +66,10 @@ namespace BLL
                     return false;
                 }
             }
-            else if (LSystemParameter.omodel.Kf_POStockInBill_ERPMode.ToUpper() == "CLOUD")
+            else if (oClsSystemPara.omodel.Kf_POStockInBill_ERPMode.ToUpper() == "CLOUD")
             {
                 // sErrMsg is passed through as the cloud method set it.
-                if (set_SavePOStockInBill_CLD(oMain, sHSourceType, LSystemParameter.omodel, ref sErrMsg))
+                if (set_SavePOStockInBill_CLD(oMain, sHSourceType, oClsSystemPara.omodel, ref sErrMsg))
                 {
                     return true;
                 }

@@ -47,15 +47,15 @@ namespace BLL
         /// </summary>
         public bool set_SaveProductInBackBill_New(Model.ClsKf_ICStockBillMain oMain, string sHSourceType, ref string sErrMsg)
         {
-            Pub_Class.ClsXt_SystemParameter LSystemParameter = new Pub_Class.ClsXt_SystemParameter();
-            if (!LSystemParameter.ShowBill(ref sErrMsg))
+            Pub_Class.ClsXt_SystemParameter oClsSystemPara = new Pub_Class.ClsXt_SystemParameter();
+            if (!oClsSystemPara.ShowBill(ref sErrMsg))
             {
                 sErrMsg = "获取系统参数失败！ " + sErrMsg;
                 return false;
             }
-            else if (LSystemParameter.omodel.Kf_ProductInBackBill_ERPMode.ToUpper() == "WISE")
+            else if (oClsSystemPara.omodel.Kf_ProductInBackBill_ERPMode.ToUpper() == "WISE")
             {
-                if (SaveProductInBackBill_K3(oMain, sHSourceType, LSystemParameter.omodel, ref sErrMsg))
+                if (SaveProductInBackBill_K3(oMain, sHSourceType, oClsSystemPara.omodel, ref sErrMsg))
                 {
                     // On success sErrMsg is overwritten with the success text and bill number.
                     sErrMsg = "保存成功！" + oMain.HBillNo;
@@ -68,7 +68,7 @@ namespace BLL
             }
             else
             {
-                if (LSystemParameter.omodel.Kf_ProductInBackBill_ERPMode.ToUpper() == "CLOUD")
+                if (oClsSystemPara.omodel.Kf_ProductInBackBill_ERPMode.ToUpper() == "CLOUD")
                 {
                    
                 }
