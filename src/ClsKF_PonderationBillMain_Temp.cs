@@ -1193,7 +1193,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oWHView.GetInfoByID((long)HItemID))
+                            if (oWHView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓库条码";
                                 oModelKf_IcStockBill.HWhID = oWHView.omodel.HItemID;
@@ -1222,7 +1222,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oSPView.GetInfoByID((long)HItemID))
+                            if (oSPView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓位条码";
                                 oModelKf_IcStockBill.HSPID = oSPView.omodel.HItemID;
@@ -1253,7 +1253,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oDeptView.GetInfoByID((long)HItemID))
+                            if (oDeptView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "部门条码";
                                 oModelKf_IcStockBill.HDeptID = oDeptView.omodel.HItemID;
@@ -1683,7 +1683,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oWHView.GetInfoByID((long)HItemID))
+                            if (oWHView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓库条码";
                                 oModelKf_IcStockBill.HWhID = oWHView.omodel.HItemID;
@@ -1712,7 +1712,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oSPView.GetInfoByID((long)HItemID))
+                            if (oSPView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓位条码";
                                 oModelKf_IcStockBill.HSPID = oSPView.omodel.HItemID;
@@ -1743,7 +1743,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oDeptView.GetInfoByID((long)HItemID))
+                            if (oDeptView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "部门条码";
                                 oModelKf_IcStockBill.HDeptID = oDeptView.omodel.HItemID;
@@ -1984,7 +1984,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oWHView.GetInfoByID((long)HItemID))
+                            if (oWHView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓库条码";
                                 oModelKf_IcStockBill.HWhID = oWHView.omodel.HItemID;
@@ -2013,7 +2013,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oSPView.GetInfoByID((long)HItemID))
+                            if (oSPView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓位条码";
                                 oModelKf_IcStockBill.HSPID = oSPView.omodel.HItemID;
@@ -2044,7 +2044,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oDeptView.GetInfoByID((long)HItemID))
+                            if (oDeptView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "部门条码";
                                 oModelKf_IcStockBill.HDeptID = oDeptView.omodel.HItemID;
@@ -2176,7 +2176,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oWHView.GetInfoByID((long)HItemID))
+                            if (oWHView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓库条码";
                                 oModelKf_IcStockBill.HWhID = oWHView.omodel.HItemID;
@@ -2203,7 +2203,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oSPView.GetInfoByID((long)HItemID))
+                            if (oSPView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "仓位条码";
                                 oModelKf_IcStockBill.HSPID = oSPView.omodel.HItemID;
@@ -2232,7 +2232,7 @@ namespace BLL
                         int HItemID = 0;
                         if (int.TryParse(sBarCode.Remove(0, 3), out HItemID))
                         {
-                            if (oDeptView.GetInfoByID((long)HItemID))
+                            if (oDeptView.GetInfoByID(HItemID))
                             {
                                 oModelKf_IcStockBill.HBarType = "部门条码";
                                 oModelKf_IcStockBill.HDeptID = oDeptView.omodel.HItemID;
