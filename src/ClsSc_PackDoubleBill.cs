@@ -34,8 +34,7 @@ namespace BLL
         public DataSet GetSc_PackDoubleBillSub_Temp(Int64 HInterID, String sWhere)
         {
             DAL.ClsSc_PackDoubleBill oBill = new DAL.ClsSc_PackDoubleBill();
-            DataSet oDataSet = oBill.GetInfoByID_View(HInterID, sWhere);
-            return oDataSet;
+            return oBill.GetInfoByID_View(HInterID, sWhere);
         }
     }
 

@@ -9,8 +9,7 @@ namespace BLL
         public DataSet GetSc_PackSplitBillSub_Temp(Int64 HInterID, String sWhere)
         {
             DAL.ClsSc_PackSplitBill oBill = new DAL.ClsSc_PackSplitBill();
-            DataSet oDataSet = oBill.GetInfoByID_View(HInterID, sWhere);
-            return oDataSet;
+            return oBill.GetInfoByID_View(HInterID, sWhere);
         }
         public Boolean set_SavePackSplitBill_Temp(Model.ClsSc_PackSplitBillSub oEntry, ref string sErrMsg)
         {

@@ -35,8 +35,7 @@ namespace BLL
         public DataSet GetSc_PackUnionBillSub_Temp(Int64 HInterID, String sWhere)
         {
             DAL.ClsSc_PackUnionBill oBill = new DAL.ClsSc_PackUnionBill();
-            DataSet oDataSet = oBill.GetInfoByID_View(HInterID, sWhere);
-            return oDataSet;
+            return oBill.GetInfoByID_View(HInterID, sWhere);
         }
 
     }
