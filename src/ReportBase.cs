@@ -30,7 +30,7 @@ namespace BLL
         /// <summary>
         ///存储子报表列表
         /// </summary>
-        private IList<subRpt> array = null;
+        private IList<subRpt> subRptList = null;
 
 
         /// <summary>
@@ -51,7 +51,7 @@ namespace BLL
         {
 
             //报表路径名称 
-            array = new List<subRpt>();
+            subRptList = new List<subRpt>();
             subRptIndex = 0;
             this.GRReport = Report;
             // The template path is the application base folder plus "report\" plus the name plus
@@ -82,8 +82,8 @@ namespace BLL
         public void rpt_FetchRecord()
         {
             //将dataset或dataTable一行数据填入报表
-            _subRpt = array[subRptIndex];
-            Utility.FillRecordToReport((IGridppReport)_subRpt.Report, _subRpt.Dr);
+            _subRpt = subRptList[subRptIndex];
+            Utility.FillRecordToReport(_subRpt.Report, _subRpt.Dr);
             // Each call advances the index, so sub-reports are filled in the order they were added
             // to the list. Loading, printing, previewing and exporting start again from the first.
             subRptIndex++;//进行下一个子窗体赋值
@@ -111,7 +111,7 @@ namespace BLL
         public void FetchRecord()
         {
             //将dataset或dataTable一行数据填入报表
-            Utility.FillRecordToReport((IGridppReport)GRReport, Dr);
+            Utility.FillRecordToReport(GRReport, Dr);
         }
         /// <summary>
         /// 向报表中赋值方法
@@ -119,7 +119,7 @@ namespace BLL
         public void FetchRecordDataTable()
         {
             //将dataset或dataTable一行数据填入报表
-            Utility.FillRecordToReport((IGridppReport)GRReport, Dt);
+            Utility.FillRecordToReport(GRReport, Dt);
 
         }
 
@@ -157,8 +157,7 @@ namespace BLL
             // This path is built from the current directory, not the application base, so it only
             // matches the exported file when the export lands in the current directory. The ".xls"
             // extension is fixed whatever type was exported.
-            string path = System.Environment.CurrentDirectory + "\\" + this.GRReport.Title + ".xls";
-            return path;
+            return System.Environment.CurrentDirectory + "\\" + this.GRReport.Title + ".xls";
         }
 
         /// <summary>
