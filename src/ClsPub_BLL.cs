@@ -252,17 +252,17 @@ namespace BLL
         {
             if (HWhID == 0)
                 return;
-            ClsGy_VirtualWarehouse_View omodel = new ClsGy_VirtualWarehouse_View();
-            if (omodel.GetInfoByID(HWhID))
+            ClsGy_VirtualWarehouse_View otable = new ClsGy_VirtualWarehouse_View();
+            if (otable.GetInfoByID(HWhID))
             {
 
                 for (int i = 0; i < grdMain.Rows.Count; i++)
                 {
                     if (ClsPub.isLong(grdMain.Rows[i].Cells[HMaterIDCol].Value) != 0)
                     {
-                        grdMain.Rows[i].Cells[HWHIDCol].Value = omodel.omodel.HItemID;
-                        grdMain.Rows[i].Cells[HWHNameCol].Value = omodel.omodel.HName;
-                        grdMain.Rows[i].Cells[HWHNumberCol].Value = omodel.omodel.HNumber;
+                        grdMain.Rows[i].Cells[HWHIDCol].Value = otable.omodel.HItemID;
+                        grdMain.Rows[i].Cells[HWHNameCol].Value = otable.omodel.HName;
+                        grdMain.Rows[i].Cells[HWHNumberCol].Value = otable.omodel.HNumber;
                     }
                 }
             }
@@ -272,12 +272,12 @@ namespace BLL
         {
             if (HWhID == 0)
                 return;
-            ClsGy_VirtualWarehouse_View omodel = new ClsGy_VirtualWarehouse_View();
-            if (omodel.GetInfoByID(HWhID))
+            ClsGy_VirtualWarehouse_View otable = new ClsGy_VirtualWarehouse_View();
+            if (otable.GetInfoByID(HWhID))
             {
-                grdMain.Rows[i].Cells[HWHIDCol].Value = omodel.omodel.HItemID;
-                grdMain.Rows[i].Cells[HWHNameCol].Value = omodel.omodel.HName;
-                grdMain.Rows[i].Cells[HWHNumberCol].Value = omodel.omodel.HNumber;
+                grdMain.Rows[i].Cells[HWHIDCol].Value = otable.omodel.HItemID;
+                grdMain.Rows[i].Cells[HWHNameCol].Value = otable.omodel.HName;
+                grdMain.Rows[i].Cells[HWHNumberCol].Value = otable.omodel.HNumber;
             }
         }
         /// <summary>
@@ -675,17 +675,17 @@ namespace BLL
         /// Single-row form that looks the ID up in ClsIF_MouldStock_View, a different view from the
         /// all-rows overload above.
         /// </summary>
-        public static void SetGridMouldStock(long HWhID, DataGridView grdMain,
-        int HMaterIDCol, int i, int HWHIDCol, int HWHNameCol, int HWHNumberCol)
+        public static void SetGridMouldStock(long HMouldStockID, DataGridView grdMain,
+        int HMaterIDCol, int i, int HIDCol, int HNameCol, int HNumberCol)
         {
-            if (HWhID == 0)
+            if (HMouldStockID == 0)
                 return;
             ClsIF_MouldStock_View otable = new ClsIF_MouldStock_View();
-            if (otable.GetInfoByID(HWhID))
+            if (otable.GetInfoByID(HMouldStockID))
             {
-                grdMain.Rows[i].Cells[HWHIDCol].Value = otable.omodel.HItemID;
-                grdMain.Rows[i].Cells[HWHNameCol].Value = otable.omodel.HName;
-                grdMain.Rows[i].Cells[HWHNumberCol].Value = otable.omodel.HNumber;
+                grdMain.Rows[i].Cells[HIDCol].Value = otable.omodel.HItemID;
+                grdMain.Rows[i].Cells[HNameCol].Value = otable.omodel.HName;
+                grdMain.Rows[i].Cells[HNumberCol].Value = otable.omodel.HNumber;
             }
         }
         /// <summary>
