@@ -267,7 +267,7 @@ namespace BLL
                 int ValueCount = 0;
                 // Columns are added to dt only until the first kept row has been completed. Every
                 // later row is written by position into those same columns.
-                bool b = false;
+                bool bRowAdded = false;
 
                 for (int i = 0; i < grd.RowCount; i++)
                 {
@@ -284,7 +284,7 @@ namespace BLL
                                     ValueCount++;
                                     //如果这个表中没有数据的时候，才可以添加列,这里就有点问题了，判断不是很好，如果只是有一列还好办
                                     //应该是表中有数据的时候时就不用添加新列
-                                    if (!b)
+                                    if (!bRowAdded)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -305,7 +305,7 @@ namespace BLL
 
                         dt.Rows.Add(dr);
 
-                        b = true;
+                        bRowAdded = true;
                     }
 
                 }
@@ -439,7 +439,7 @@ namespace BLL
             int col = 0;
             DataRow dr;
             DataColumn dc;
-            bool b = false;
+            bool bRowAdded = false;
             int ValueCount = 0;
             // Only grid row 0 is read, so grd must have at least one row, or the Rows indexer
             // throws. This overload has no try/catch, so exceptions reach the caller.
@@ -458,11 +458,11 @@ namespace BLL
                             if (string.Compare(field.Name, grd.Columns[j].HeaderText, true) == 0)
                             {
                                 ValueCount++;
-                                // b is still false during the single pass of the loop, so no
+                                // bRowAdded is still false during the single pass of the loop, so no
                                 // column is added here. dt must therefore already hold columns
                                 // whose positions line up with the matching grid columns, because
                                 // values are written by position ValueCount - 1.
-                                if (b)
+                                if (bRowAdded)
                                 {
                                     dc = new DataColumn();
                                     dc.ColumnName = field.Name;
@@ -479,7 +479,7 @@ namespace BLL
 
                         dt.Rows.Add(dr);
 
-                    b = true;
+                    bRowAdded = true;
                 }
 
             }//end for
@@ -623,7 +623,7 @@ namespace BLL
                 DataRow dr;
                 DataColumn dc;
                 int ValueCount = 0;
-                bool b = false;
+                bool bRowAdded = false;
 
                 //如果选中的列名和报表可给他赋值的列名相同，则赋值，否则，不进行操作
                 //由于赋的值的列名有从DataGridView中添加的，行数也不固定，不是从DataGridView中的
@@ -643,7 +643,7 @@ namespace BLL
                                     ValueCount++;
                                     // Columns are added to dt while the first kept row is
                                     // processed.
-                                    if (!b)
+                                    if (!bRowAdded)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -659,7 +659,7 @@ namespace BLL
                         }
 
                         dt.Rows.Add(dr);
-                        b = true;
+                        bRowAdded = true;
                     }
 
                 }
@@ -717,7 +717,7 @@ namespace BLL
                 DataRow dr;
                 DataColumn dc;
                 int ValueCount = 0;
-                bool b = false;
+                bool bRowAdded = false;
 
                 for (int i = 0; i < grd.RowCount; i++)
                 {
@@ -734,7 +734,7 @@ namespace BLL
                                     ValueCount++;
                                     //如果这个表中没有数据的时候，才可以添加列,这里就有点问题了，判断不是很好，如果只是有一列还好办
                                     //应该是表中有数据的时候时就不用添加新列
-                                    if (!b)
+                                    if (!bRowAdded)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -751,7 +751,7 @@ namespace BLL
 
                         dt.Rows.Add(dr);
 
-                        b = true;
+                        bRowAdded = true;
                     }
 
                 }
@@ -891,7 +891,7 @@ namespace BLL
                 DataRow dr;
                 DataColumn dc;
                 int ValueCount = 0;
-                bool b = false;
+                bool bRowAdded = false;
 
                 //如果选中的列名和报表可给他赋值的列名相同，则赋值，否则，不进行操作
                 //由于赋的值的列名有从DataGridView中添加的，行数也不固定，不是从DataGridView中的
@@ -913,7 +913,7 @@ namespace BLL
                                     // Columns are added while the first kept row of dt_Old is
                                     // processed, one for each dt_Old column whose name matches a
                                     // report field.
-                                    if (!b)
+                                    if (!bRowAdded)
                                     {
                                         dc = new DataColumn();
                                         dc.ColumnName = field.Name;
@@ -931,7 +931,7 @@ namespace BLL
                         }
 
                         dt.Rows.Add(dr);
-                        b = true;
+                        bRowAdded = true;
                     }
 
                 }
