@@ -56,8 +56,8 @@ namespace BLL
                     return false;
 
                 oModel = new ClsGy_OpenTmp_Model();
-                // A null HItemID makes Convert.ToInt64 return 0; text that is not a number throws
-                // and the method returns false.
+                // A null HItemID or text that is not a number throws, and the method returns
+                // false.
                 oModel.HItemID = Convert.ToInt64(trsTmp.Tables[0].Rows[0]["HItemID"]);
                 oModel.HNumber = trsTmp.Tables[0].Rows[0]["HNumber"].ToString().Trim();
                 oModel.HName = trsTmp.Tables[0].Rows[0]["HName"].ToString().Trim();

@@ -283,9 +283,9 @@ namespace BLL
 
 
                 // This closes the entry array, the Model object and the outer object.
-                string haddressinfo = "  ]  }}";
+                string sListEntryEnd = "  ]  }}";
 
-                string cConnet = cmainconn + entryinfo + haddressinfo;
+                string cConnet = cmainconn + entryinfo + sListEntryEnd;
 
 
                 // The login settings are loaded into shared static fields on ClsPub. A failure
